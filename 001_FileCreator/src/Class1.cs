@@ -1,0 +1,9 @@
+namespace FileCreator
+{
+    /// <summary>
+    /// Declares no members, so it carries no state or behaviour.
+    /// </summary>
+    public class Class1
+    {
+    }
+}

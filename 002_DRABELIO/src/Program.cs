@@ -1,0 +1,54 @@
+using System;
+using System.Windows.Forms;
+
+namespace DRABELIO
+{
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main(string[] fileName)
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            // Checks whether the current Windows identity is in the built-in Administrators role.
+            System.Security.Principal.WindowsPrincipal pricipal = new System.Security.Principal.WindowsPrincipal(System.Security.Principal.WindowsIdentity.GetCurrent());
+            bool hasAdministrativeRight = pricipal.IsInRole(System.Security.Principal.WindowsBuiltInRole.Administrator);
+
+            // The elevated copy is started without the original command-line arguments.
+            if (!hasAdministrativeRight)
+            {
+                RunElevated(Application.ExecutablePath);
+                Application.Exit();
+            }
+            Application.Run(new frm_main(fileName));
+        }
+
+        /// <summary>
+        /// Returns false when starting fails with Win32Exception, such as when the user declines
+        /// the elevation prompt.
+        /// </summary>
+        private static bool RunElevated(string fileName)
+        {
+            System.Diagnostics.ProcessStartInfo processInfo = new System.Diagnostics.ProcessStartInfo();
+            // The "runas" shell verb asks Windows to start the program with administrator rights.
+            processInfo.Verb = "runas";
+            processInfo.FileName = fileName;
+
+
+            try
+            {
+                System.Diagnostics.Process.Start(processInfo);
+                return true;
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                return false;
+            }
+
+        }
+    }
+}
