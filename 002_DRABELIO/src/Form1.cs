@@ -37,7 +37,7 @@ namespace DRABELIO
     /// its own fields are not kept.
     /// </summary>
     [Serializable()]
-    public class DRABELIO_Tasks : TreeNode
+    public class DRABELIO_Tasks : TreeNode, ISerializable
     {
         public int NodeNo { get; set; }
         public string Comment { get; set; }
@@ -99,6 +99,22 @@ namespace DRABELIO
             si.AddValue("backgroundColor", this.backgroundColor);
             si.AddValue("endAvilable", this.bendAvilable);
             si.AddValue("Label", this.Label);
+        }
+
+        /// <summary>
+        /// Mono's TreeNode writes its own keys without calling Serialize, and reads children back
+        /// only from the keys that .NET's TreeNode writes. So Serialize is called here, and on Mono
+        /// the children are also added under those keys.
+        /// </summary>
+        void ISerializable.GetObjectData(SerializationInfo si, StreamingContext context)
+        {
+            Serialize(si, context);
+            if (System.Type.GetType("Mono.Runtime") != null)
+            {
+                si.AddValue("ChildCount", this.Nodes.Count);
+                for (int i = 0; i < this.Nodes.Count; i++)
+                    si.AddValue("children" + i, this.Nodes[i], typeof(TreeNode));
+            }
         }
     }
 
