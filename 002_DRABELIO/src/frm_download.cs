@@ -176,7 +176,7 @@ namespace DRABELIO
 					// bytes long.
 					sendbytebuf = new byte[BufSize + 3 + 1];
 					sendbytebuf[0] = (byte)66;
-					sendbytebuf[1] = (byte)Math.Round((double)((double)BufSize / 256.0));
+					sendbytebuf[1] = (byte)(BufSize / 256);
 					sendbytebuf[2] = (byte)(BufSize % 256);
 					sendbytebuf[3] = (byte)70;
 					for (j = 0L; j <= BufSize - 1; j = j + 1L)
@@ -222,7 +222,7 @@ namespace DRABELIO
 
 				sendbytebuf = new byte[n + 3 + 1];
 				sendbytebuf[0] = (byte)66;
-				sendbytebuf[1] = (byte)Math.Round((double)((double)n / 256.0));
+				sendbytebuf[1] = (byte)(n / 256);
 				sendbytebuf[2] = (byte)(n % 256);
 				sendbytebuf[3] = (byte)70;
 				for (j = 0L; j <= n - 1; j = j + 1L)
