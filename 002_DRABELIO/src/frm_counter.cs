@@ -78,7 +78,8 @@ namespace DRABELIO
                     inputConfiguration[i].Used = InputsConfig[i].Used;
                 }
             }
-            // This switches btn_ok_Click to the edit path, which keeps the existing Code.
+            // This switches btn_ok_Click to the edit path, which wraps Code again with the count
+            // and delay then chosen.
             creationMode = false;
             // In edit mode only the button matching the edited task's device type stays enabled.
             // This keeps the casts in the click handlers, such as (clFlame)repeatedTask, matching
@@ -138,6 +139,9 @@ namespace DRABELIO
             }
             RepetitionTask = currentTask;
             repeatedTask = currentTask.TaskRepeated;
+            // The stored Code is unwrapped back to the sensor's own condition (the reverse of the
+            // two replacements in btn_ok_Click).
+            Code = currentTask.Code.Replace("if(counter(" + currentTask.RepetitionNumber + ", " + currentTask.TimeToRepeat + ", ", "if(").Replace(")) == ", ") ==");
             backgroundColor = currentTask.backgroundColor;
             btn_color.BackColor = currentTask.backgroundColor;
         }
@@ -585,17 +589,16 @@ namespace DRABELIO
                         // constructor maps OR_OR back to index 1.
                         CombinationOperator = (LogicalOperator)cmbo_logicOper.SelectedIndex;
                         this.Text = this.Text + "[" + repeatedTask.Text + "]";
-                        // Each occurrence of "if(" gets the counter prefix, and each ") ==" is
-                        // closed by the next line. For example, with Count 5 and Recount 200,
-                        // "if(x) == 1" becomes "if(counter(5, 200, x)) ==  1". Both patterns must
-                        // appear the same number of times for the parentheses to balance. In
-                        // creation mode, Code is only set alongside repeatedTask by a sensor
-                        // dialog's OK, so it is not null here.
+                        // The "if(" gets the counter prefix, and the first ") ==" is closed by
+                        // the next line, so the counter wraps the first sensor call. For example,
+                        // with Count 5 and Recount 200, "if(x) == 1" becomes "if(counter(5, 200,
+                        // x)) ==  1". In creation mode, Code is only set alongside repeatedTask by
+                        // a sensor dialog's OK, so it is not null here.
                         Code = Code.Replace("if(", "if(counter(" + Count + ", " + Recount + ", ");
                         // Closes the extra parenthesis opened by "counter(" above. The replacement
                         // ends with a space, so the original text after "==" keeps its own spacing
                         // as well.
-                        Code = Code.Replace(") ==", ")) == ");
+                        Code = new System.Text.RegularExpressions.Regex(@"\) ==").Replace(Code, ")) == ", 1);
                         Close();
                         return;
                     }
@@ -603,10 +606,12 @@ namespace DRABELIO
                     Close();
                     return;
                 }
-                // In edit mode the stored Code is not rewritten here. Only Count, Recount and the
-                // operator are updated.
+                // In edit mode the Code unwrapped by the constructor, or given by a sensor dialog
+                // opened again, is wrapped as in creation mode with the new count and delay.
                 Count = countNumber;
                 Recount = delayTime;
+                Code = Code.Replace("if(", "if(counter(" + Count + ", " + Recount + ", ");
+                Code = new System.Text.RegularExpressions.Regex(@"\) ==").Replace(Code, ")) == ", 1);
                 CombinationOperator = (LogicalOperator)cmbo_logicOper.SelectedIndex;
                 // In edit mode repeatedTask is never null, because the edit constructor sets it
                 // from currentTask.

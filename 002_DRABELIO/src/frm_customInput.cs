@@ -132,6 +132,7 @@ namespace DRABELIO
                     config.PinNumber = i+1;
                     config.ciState = this.Containers[i].State;
                     config.ciSignalLevel = this.Containers[i].Value;
+                    this.CombinationOperator = (LogicalOperator)this.cmbo_logicOper.SelectedIndex;
 
                     // The first used input restarts Code, so pressing OK again rebuilds it instead
                     // of appending.
@@ -139,9 +140,9 @@ namespace DRABELIO
                         this.Code = "if(";
                     else
                     {
-                        // The Code joiner follows the CombinationOperator field, while the caption
-                        // below follows the combo box text.
-                        if (this.CombinationOperator==LogicalOperator.AND_AMD)
+                        // The Code joiner follows the CombinationOperator field, and the caption
+                        // below follows the combo box text; both come from the same selection.
+                        if (this.CombinationOperator==LogicalOperator.AND_AND)
                             this.Code += " && ";
                         else
                             this.Code += " || ";

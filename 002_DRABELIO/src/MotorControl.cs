@@ -1,0 +1,166 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DRABELIO
+{
+    /// <summary>
+    /// One motor of the motor dialog. The check box carries the caption and says whether the motor
+    /// is used; the direction and the slider below it give a signed speed from -100 to 100.
+    /// </summary>
+    public class MotorControl : UserControl
+    {
+        private CheckBox chck_used;
+        private RadioButton rdio_forward;
+        private RadioButton rdio_stop;
+        private RadioButton rdio_backward;
+        private TrackBar trackBar1;
+        private Label lbl_value;
+
+        public MotorControl()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// The caption, shown on the check box.
+        /// </summary>
+        [Browsable(true),
+        DesignerSerializationVisibility(DesignerSerializationVisibility.Visible),
+        EditorBrowsable(EditorBrowsableState.Always)]
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                base.Text = value;
+                chck_used.Text = value;
+            }
+        }
+
+        public bool Used
+        {
+            get { return chck_used.Checked; }
+            set { chck_used.Checked = value; }
+        }
+
+        private Direction direction
+        {
+            get
+            {
+                if (rdio_forward.Checked)
+                    return Direction.Forward;
+                if (rdio_backward.Checked)
+                    return Direction.Backward;
+                return Direction.Stop;
+            }
+        }
+
+        /// <summary>
+        /// Backward at 30 on the slider is -30; Stop is 0 whatever the slider shows.
+        /// </summary>
+        public int Speed
+        {
+            get { return (int)direction * trackBar1.Value; }
+            set
+            {
+                rdio_forward.Checked = value > 0;
+                rdio_stop.Checked = value == 0;
+                rdio_backward.Checked = value < 0;
+                trackBar1.Value = Math.Abs(value);
+                lbl_value.Text = Speed.ToString();
+            }
+        }
+
+        private void chck_used_CheckedChanged(object sender, EventArgs e)
+        {
+            rdio_forward.Enabled = chck_used.Checked;
+            rdio_stop.Enabled = chck_used.Checked;
+            rdio_backward.Enabled = chck_used.Checked;
+            trackBar1.Enabled = chck_used.Checked;
+        }
+
+        private void speed_Changed(object sender, EventArgs e)
+        {
+            lbl_value.Text = Speed.ToString();
+        }
+
+        private void InitializeComponent()
+        {
+            chck_used = new CheckBox();
+            rdio_forward = new RadioButton();
+            rdio_stop = new RadioButton();
+            rdio_backward = new RadioButton();
+            trackBar1 = new TrackBar();
+            lbl_value = new Label();
+            ((ISupportInitialize)trackBar1).BeginInit();
+            SuspendLayout();
+
+            chck_used.AutoSize = true;
+            chck_used.Location = new Point(3, 3);
+            chck_used.Name = "chck_used";
+            chck_used.TabIndex = 0;
+            chck_used.UseVisualStyleBackColor = true;
+            chck_used.CheckedChanged += new EventHandler(chck_used_CheckedChanged);
+
+            rdio_forward.AutoSize = true;
+            rdio_forward.Checked = true;
+            rdio_forward.Enabled = false;
+            rdio_forward.Location = new Point(20, 28);
+            rdio_forward.Name = "rdio_forward";
+            rdio_forward.TabIndex = 1;
+            rdio_forward.TabStop = true;
+            rdio_forward.Text = "Forward";
+            rdio_forward.UseVisualStyleBackColor = true;
+            rdio_forward.CheckedChanged += new EventHandler(speed_Changed);
+
+            rdio_stop.AutoSize = true;
+            rdio_stop.Enabled = false;
+            rdio_stop.Location = new Point(110, 28);
+            rdio_stop.Name = "rdio_stop";
+            rdio_stop.TabIndex = 2;
+            rdio_stop.Text = "Stop";
+            rdio_stop.UseVisualStyleBackColor = true;
+            rdio_stop.CheckedChanged += new EventHandler(speed_Changed);
+
+            rdio_backward.AutoSize = true;
+            rdio_backward.Enabled = false;
+            rdio_backward.Location = new Point(180, 28);
+            rdio_backward.Name = "rdio_backward";
+            rdio_backward.TabIndex = 3;
+            rdio_backward.Text = "Backward";
+            rdio_backward.UseVisualStyleBackColor = true;
+            rdio_backward.CheckedChanged += new EventHandler(speed_Changed);
+
+            trackBar1.Enabled = false;
+            trackBar1.Location = new Point(15, 55);
+            trackBar1.Maximum = 100;
+            trackBar1.Name = "trackBar1";
+            trackBar1.Size = new Size(220, 42);
+            trackBar1.TabIndex = 4;
+            trackBar1.TickFrequency = 10;
+            trackBar1.Scroll += new EventHandler(speed_Changed);
+
+            lbl_value.AutoSize = true;
+            lbl_value.Location = new Point(245, 60);
+            lbl_value.Name = "lbl_value";
+            lbl_value.TabIndex = 5;
+            lbl_value.Text = "0";
+
+            AutoScaleMode = AutoScaleMode.None;
+            BorderStyle = BorderStyle.FixedSingle;
+            Controls.Add(lbl_value);
+            Controls.Add(trackBar1);
+            Controls.Add(rdio_backward);
+            Controls.Add(rdio_stop);
+            Controls.Add(rdio_forward);
+            Controls.Add(chck_used);
+            Name = "MotorControl";
+            Size = new Size(290, 100);
+            ((ISupportInitialize)trackBar1).EndInit();
+            ResumeLayout(false);
+            PerformLayout();
+        }
+    }
+}
