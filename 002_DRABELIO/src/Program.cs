@@ -18,8 +18,9 @@ namespace DRABELIO
             System.Security.Principal.WindowsPrincipal pricipal = new System.Security.Principal.WindowsPrincipal(System.Security.Principal.WindowsIdentity.GetCurrent());
             bool hasAdministrativeRight = pricipal.IsInRole(System.Security.Principal.WindowsBuiltInRole.Administrator);
 
-            // The elevated copy is started without the original command-line arguments.
-            if (!hasAdministrativeRight)
+            // The elevated copy is started without the original command-line arguments. Only
+            // Windows knows "runas": elsewhere the copy would start yet another copy, and so on.
+            if (!hasAdministrativeRight && Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
                 RunElevated(Application.ExecutablePath);
                 Application.Exit();

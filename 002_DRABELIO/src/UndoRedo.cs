@@ -85,9 +85,9 @@ namespace DRABELIO
 
                 if (urtask.uraction == UndoRedoTask.urAction.DELETE)
                 {
-                    if (tempNode == urtask.taskTarget)
+                    if (tempNode == urtask.taskCurrent)
                     {
-                        tvProgram.Nodes.Remove(tempNode);
+                        tempNode.Remove();
                         return false; 
                     } 
                 }
@@ -156,7 +156,7 @@ namespace DRABELIO
                 {
                     if (tempNode == urtask.taskCurrent)
                     {
-                        tvProgram.Nodes.Remove(tempNode);
+                        tempNode.Remove();
                         return false;
                     }
                 }

@@ -323,17 +323,16 @@ namespace DRABELIO
         {
             if (!splitContainer_inputs.Panel2Collapsed)
             {
-                // Same row layout as the header buttons, but with 45 px added for the fixed part
-                // instead of 75.
-                splitContainer_inputs.Height = (int)(Math.Ceiling((inputNum * 1.0) / (splitContainer_inputs.Width / 81)) * 74 + 45); 
+                // Same row layout as the header buttons, with the 75 px header.
+                splitContainer_inputs.Height = (int)(Math.Ceiling((inputNum * 1.0) / (splitContainer_inputs.Width / 81)) * 74 + 75); 
             }
             if (!splitContainer_outputs.Panel2Collapsed)
             {
-                splitContainer_outputs.Height = (int)(Math.Ceiling((outputNum * 1.0) / (splitContainer_outputs.Width / 81)) * 74 + 45); 
+                splitContainer_outputs.Height = (int)(Math.Ceiling((outputNum * 1.0) / (splitContainer_outputs.Width / 81)) * 74 + 75); 
             }
             if (!splitContainer_flow.Panel2Collapsed)
             {
-                splitContainer_flow.Height = (int)(Math.Ceiling((flowNum * 1.0) / (splitContainer_flow.Width / 81)) * 74 + 45); 
+                splitContainer_flow.Height = (int)(Math.Ceiling((flowNum * 1.0) / (splitContainer_flow.Width / 81)) * 74 + 75); 
             }
             
         }

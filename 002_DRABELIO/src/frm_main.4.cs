@@ -688,7 +688,7 @@ namespace DRABELIO
         /// Inserts nodeToAdd next to or inside targetNode and records every insert for undo. If the
         /// new node has a block (bendAvilable), a clFunctionEnd is also inserted to close it. A
         /// FUNCTIONEND target or a target without a block gets the new node as its next sibling. A
-        /// target with a block gets it as a child.
+        /// target with a block gets it as its first child.
         /// </summary>
         private void InsertNode(DRABELIO_Tasks targetNode, DRABELIO_Tasks nodeToAdd)
         {
@@ -706,7 +706,7 @@ namespace DRABELIO
                 {
                     clFunctionEnd newEnd = new clFunctionEnd();
 
-                    UndoRedo.pushUndo(targetNode.Parent, newEnd, targetNode.Index + 1, UndoRedoTask.urAction.INSERT);
+                    UndoRedo.pushUndo(targetNode.Parent, newEnd, targetNode.Index + 2, UndoRedoTask.urAction.INSERT);
                     // Inserting after the target does not change the target's index. With the
                     // target at index 4, the new node lands at 5 and its closing end at 6.
                     targetNode.Parent.Nodes.Insert(targetNode.Index + 2, newEnd);
@@ -724,24 +724,21 @@ namespace DRABELIO
                     int nodeIndex = parentNodeTemp.Nodes.IndexOf(targetNode);
                     UndoRedo.pushUndo(parentNodeTemp, nodeToAdd, targetNode.Index + 1, UndoRedoTask.urAction.INSERT);
                     parentNodeTemp.Nodes.Insert(nodeIndex + 1, nodeToAdd);
-                    // From here on, targetNode means the new node. The closing end below therefore
-                    // goes into the new node's children, and the renumber and expand apply to the
-                    // new node.
-                    targetNode = nodeToAdd;
                 }
                 else
                 {
-                    UndoRedo.pushUndo(targetNode, nodeToAdd, targetNode.Index, UndoRedoTask.urAction.INSERT);
-                    targetNode.Nodes.Insert(targetNode.Index, nodeToAdd);
+                    UndoRedo.pushUndo(targetNode, nodeToAdd, 0, UndoRedoTask.urAction.INSERT);
+                    targetNode.Nodes.Insert(0, nodeToAdd);
                 }
 
-                // Only steps that open a block get a matching function end.
+                // Only steps that open a block get a matching function end, right after the new
+                // node.
                 if (nodeToAdd.bendAvilable == true)
                 {
                     clFunctionEnd newEnd = new clFunctionEnd();
 
-                    UndoRedo.pushUndo(targetNode, newEnd, targetNode.Index + 1, UndoRedoTask.urAction.INSERT);
-                    targetNode.Nodes.Insert(targetNode.Index + 1, newEnd);
+                    UndoRedo.pushUndo(nodeToAdd.Parent, newEnd, nodeToAdd.Index + 1, UndoRedoTask.urAction.INSERT);
+                    nodeToAdd.Parent.Nodes.Insert(nodeToAdd.Index + 1, newEnd);
                 }
                 this.ArrangeNodeNo(this.tvProgram, targetNode.NodeNo, 1, nodeToAdd.bendAvilable);
             }

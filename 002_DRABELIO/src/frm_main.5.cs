@@ -631,16 +631,12 @@ namespace DRABELIO
 			      {
 			          clGoto mapping = new clGoto();
 
-			          mapping.goLineNo = Dlg.labelIndex;
-
 			          // The label number comes from the tree before this node is inserted. When
 			          // the drop target is numbered before the label, the insert pushes the label
-			          // one place down, so the jump target grows by one. For example, dropping on
-			          // node 3 with the label at 5 makes the goto point to 6.
-			          if (TargetNode.NodeNo < Dlg.labelIndex)
-			          {
-			              mapping.goLineNo = mapping.goLineNo + 1;
-			          }
+			          // one place down, and InsertNode's renumbering moves the jump target with it.
+			          // For example, dropping on node 3 with the label at 5 makes the goto point to
+			          // 6.
+			          mapping.goLineNo = Dlg.labelIndex;
 
 			          mapping.Text = Dlg.Text;
 			          // Each '*' in the dialog's text and code is replaced with the final line

@@ -200,25 +200,25 @@ namespace DRABELIO
                     // Parent and Index are recorded before Remove, because a detached node no
                     // longer reports its old position.
                     UndoRedo.pushUndo(nd.Parent, nd, nd.Index, UndoRedoTask.urAction.DELETE);
-                    tvProgram.Nodes.Remove(nd);
+                    nd.Remove();
                     UndoRedo.pushUndo(tvProgram.SelectedNode.Parent, tvProgram.SelectedNode, tvProgram.SelectedNode.Index, UndoRedoTask.urAction.DELETE);
-                    tvProgram.Nodes.Remove(tvProgram.SelectedNode);
+                    tvProgram.SelectedNode.Remove();
                 }
 
                 // When bendAvilable is set, the next sibling is removed along with the selected
                 // block.
-                if (((DRABELIO_Tasks)tvProgram.SelectedNode).bendAvilable)
+                else if (((DRABELIO_Tasks)tvProgram.SelectedNode).bendAvilable)
                 {
                     TreeNode nd = tvProgram.SelectedNode.NextNode;
                     UndoRedo.pushUndo(nd.Parent, nd, nd.Index, UndoRedoTask.urAction.DELETE);
-                    tvProgram.Nodes.Remove(nd);
+                    nd.Remove();
                     UndoRedo.pushUndo(tvProgram.SelectedNode.Parent, tvProgram.SelectedNode, tvProgram.SelectedNode.Index, UndoRedoTask.urAction.DELETE);
-                    tvProgram.Nodes.Remove(tvProgram.SelectedNode);
+                    tvProgram.SelectedNode.Remove();
                 }
                 else
                 {
                     UndoRedo.pushUndo(tvProgram.SelectedNode.Parent, tvProgram.SelectedNode, tvProgram.SelectedNode.Index, UndoRedoTask.urAction.DELETE);
-                    tvProgram.Nodes.Remove(tvProgram.SelectedNode);
+                    tvProgram.SelectedNode.Remove();
                 }
                 programSaved = false;
                 CheckPinConfiguration();
