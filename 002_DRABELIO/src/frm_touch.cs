@@ -7,7 +7,7 @@ namespace DRABELIO
 {
     /// <summary>
     /// Dialog that builds an if condition from touch-sensor inputs IN1 to IN8 and shows the same
-    /// condition in its title.
+    /// condition in its title. frm_ir and frm_mic are this dialog with their own sensor's words.
     /// </summary>
     public partial class frm_touch : Form
     {
@@ -19,6 +19,17 @@ namespace DRABELIO
         public Color backgroundColor { get; set; }
         public LogicalOperator CombinationOperator;
         private string _ModelName;
+
+        // What the touch, IR and mic dialogs differ in.
+        private InputDevices device;
+        private string caption;
+        private string call;
+        private string firstText;
+        private string firstCode;
+        private string secondText;
+        private string secondCode;
+        private string helpFile;
+        private Image m5Picture;
 
         /// <summary>
         /// Setting this only swaps the picture. Inputs 6 to 8 are switched on or off in the Load
@@ -32,14 +43,39 @@ namespace DRABELIO
                 _ModelName = value;
                 if (_ModelName == "DRABELIO 5")
                 {
-                    pictureBox1.BackgroundImage = Resources.M5Touch;
+                    pictureBox1.BackgroundImage = m5Picture;
                 }
             }
         }
 
         public frm_touch(InputPinConfiguration[] InputsConfig)
+            : this(InputsConfig, InputDevices.TOUCH, "Touch", "touch", "Pressed", "PRESSED", "Released", "RELEASED",
+                  "help\\TouchHelp.pdf", Resources.Touch, Resources.M5Touch)
+        {
+        }
+
+        /// <summary>
+        /// The dialog for the sensor of the given device type: caption is the word in the window
+        /// and block titles, call the C function, first and second the two choices as shown and
+        /// as written in C.
+        /// </summary>
+        protected frm_touch(InputPinConfiguration[] InputsConfig, InputDevices device, string caption, string call,
+            string firstText, string firstCode, string secondText, string secondCode,
+            string helpFile, Image picture, Image m5Picture)
         {
             InitializeComponent();
+            this.device = device;
+            this.caption = caption;
+            this.call = call;
+            this.firstText = firstText;
+            this.firstCode = firstCode;
+            this.secondText = secondText;
+            this.secondCode = secondCode;
+            this.helpFile = helpFile;
+            this.m5Picture = m5Picture;
+            Text = caption + " sensor";
+            btn_help.Text = "HELP!!..about " + caption;
+            pictureBox1.BackgroundImage = picture;
             cmbo_logicOper.SelectedIndex = 0;
             Containers = new RadioContainer[8];
             Containers[0] = radioContainer1;
@@ -50,10 +86,15 @@ namespace DRABELIO
             Containers[5] = radioContainer6;
             Containers[6] = radioContainer7;
             Containers[7] = radioContainer8;
+            for (int i = 0; i < Containers.Length; i++)
+            {
+                Containers[i].FirstChoiceText = firstText;
+                Containers[i].SecondChoiceText = secondText;
+            }
             // An input held by another device type is disabled and labelled with that type.
             for (int i = 0; i < InputsConfig.Length; i++)
             {
-                if (InputsConfig[i] != null && InputsConfig[i].Used && InputsConfig[i].Type != InputDevices.TOUCH)
+                if (InputsConfig[i] != null && InputsConfig[i].Used && InputsConfig[i].Type != device)
                 {
                     Containers[i].Enabled = false;
                     Containers[i].Used = false;
@@ -65,8 +106,16 @@ namespace DRABELIO
         public frm_touch(InputPinConfiguration[] InputsConfig, clTouch currentTouch)
             : this(InputsConfig)
         {
+            Restore(currentTouch);
+        }
+
+        /// <summary>
+        /// Shows the pins, operator and colour of the block being edited.
+        /// </summary>
+        protected void Restore(clInputDevices current)
+        {
             // A PinNumber of 0 marks an entry without a pin. Pin 3 restores Containers[2].
-            foreach (InputPinConfiguration iP in currentTouch.inputPinConfig)
+            foreach (InputPinConfiguration iP in current.inputPinConfig)
             {
                 if (iP != null && iP.PinNumber != 0)
                 {
@@ -74,11 +123,11 @@ namespace DRABELIO
                     Containers[iP.PinNumber - 1].Used = true;
                 }
             }
-            if (currentTouch.CombinationOperator == LogicalOperator.OR_OR)
+            if (current.CombinationOperator == LogicalOperator.OR_OR)
             {
                 cmbo_logicOper.SelectedIndex = 1;
             }
-            backgroundColor = currentTouch.backgroundColor;
+            backgroundColor = current.backgroundColor;
             btn_color.BackColor = backgroundColor;
         }
 
@@ -94,7 +143,7 @@ namespace DRABELIO
             bool IsFirstOne = true;
             // The combo items are in the order of LogicalOperator: AND, then OR.
             CombinationOperator = (LogicalOperator)cmbo_logicOper.SelectedIndex;
-            Text = "Touch : ";
+            Text = caption + " : ";
             for (int i = 0; i < Containers.Length; i++)
             {
                 if (Containers[i].Used)
@@ -112,13 +161,13 @@ namespace DRABELIO
                     Text += "[IN" + (i + 1) + "]=";
                     if (Containers[i].Choice == RadioContainer.ContainerChoice.FirstOption)
                     {
-                        Text += "[Pressed]";
-                        Code += "touch(" + (i + 1) + ", PRESSED) == TRUE";
+                        Text += "[" + firstText + "]";
+                        Code += call + "(" + (i + 1) + ", " + firstCode + ") == TRUE";
                     }
                     else
                     {
-                        Text += "[Released]";
-                        Code += "touch(" + (i + 1) + ", RELEASED) == TRUE";
+                        Text += "[" + secondText + "]";
+                        Code += call + "(" + (i + 1) + ", " + secondCode + ") == TRUE";
                     }
                     IsFirstOne = false;
                 }
@@ -141,7 +190,7 @@ namespace DRABELIO
         {
             try
             {
-                System.Diagnostics.Process.Start("help\\TouchHelp.pdf");
+                System.Diagnostics.Process.Start(helpFile);
             }
             catch
             {

@@ -15,7 +15,9 @@ namespace DRABELIO.Tests
 
         private static void Call(Form form, string handler)
         {
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+            // frm_ir and frm_mic take their handlers from frm_touch.
+            Type type = form is frm_touch ? typeof(frm_touch) : form.GetType();
+            type.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
         }
 
         private static InputPinConfiguration[] InputsWithCdsOn2()
