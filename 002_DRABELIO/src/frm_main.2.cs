@@ -80,7 +80,7 @@ namespace DRABELIO
                 proc.StartInfo.UseShellExecute = false;
                 // make runs inside the save folder so it finds the Makefile and main.c written
                 // there.
-                proc.StartInfo.WorkingDirectory = s + "\\";
+                proc.StartInfo.WorkingDirectory = s;
                 proc.StartInfo.CreateNoWindow = true;
                 // Without this, the Exited event and make_Exited never fire.
                 proc.EnableRaisingEvents = true;

@@ -371,6 +371,36 @@ namespace DRABELIO.Tests
         }
 
         [Fact]
+        public void BuildOfASavedProgramWithABlockOfEveryKindMakesAValidMainHex()
+        {
+            Run("DRABELIO 5");
+            foreach (string button in new[] { "btn_romocon", "btn_touch", "btn_ir", "btn_mic", "btn_cds", "btn_customInput", "btn_repeatTask", "btn_vibrator", "btn_magnetic", "btn_tilt", "btn_flame", "btn_led", "btn_customOutput", "btn_servo", "btn_motor", "btn_buzzer", "btn_lcd", "btn_debug", "btn_repeat", "btn_delay", "btn_goto" })
+                DropFilled(button, Start);
+            Drop("btn_stop", Start);
+            When<frm_savingOptions>(f => Click(f, "btn_ok"));
+            WhenBox("Save", Path.Combine(folder, "robot.prj"));
+            Menu("saveAsAToolStripMenuItem");
+
+            Get<ToolStripButton>("toolStripButton7").PerformClick();
+            // make_Exited deletes the Makefile once make has ended.
+            for (int i = 0; i < 600 && File.Exists(Path.Combine(folder, "Makefile")); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            // gcc only warns about a call that board.h does not declare.
+            Assert.DoesNotContain("implicit declaration", Get<TextBox>("txt_output").Text);
+            foreach (string line in File.ReadAllLines(Path.Combine(folder, "main.hex")))
+            {
+                byte[] record = Enumerable.Range(0, (line.Length - 1) / 2).Select(i => Convert.ToByte(line.Substring(1 + 2 * i, 2), 16)).ToArray();
+                Assert.Equal(':', line[0]);
+                Assert.Equal(record.Length, record[0] + 5);
+                Assert.Contains(record[3], new byte[] { 0, 1 });
+                Assert.Equal(0, record.Sum(b => b) % 256);
+            }
+        }
+
+        [Fact]
         public void SaveCodeWritesTheCodeViewAndOpenCodeReadsItBack()
         {
             Run("DRABELIO 3");
