@@ -545,6 +545,7 @@ namespace DRABELIO
                             clLcd.subDataSource = frmform.Data;
                             clLcd.backgroundColor = frmform.backgroundColor;
                             clLcd.Text = frmform.Text;
+                            clLcd.Code = frmform.Code;
                         }
                     }
                     else if (mTask.Type == DRABELIO.Devices.DEBUG)

@@ -303,6 +303,19 @@ namespace DRABELIO.Tests
         }
 
         [Fact]
+        public void EditingAnLcdBlockRewritesItsCode()
+        {
+            Run("DRABELIO 5");
+            When<frm_LCD>(d => { ((RadioButton)Find(d, "rdio_text")).Checked = true; Find(d, "txt_message").Text = "hi"; Click(d, "btn_ok"); });
+            Drop("btn_lcd", Start);
+            TreeNode lcd = Start.Nodes[0];
+
+            When<frm_LCD>(d => { Find(d, "txt_message").Text = "bye"; Click(d, "btn_ok"); });
+            Raise(Tree, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 40, Middle(lcd, 40).Y, 0));
+            Assert.Contains("lcd(\"bye\");", Code);
+        }
+
+        [Fact]
         public void DeleteCutCopyAndPasteWorkFromTheEditMenuAndTheKeys()
         {
             Run("DRABELIO 5");
