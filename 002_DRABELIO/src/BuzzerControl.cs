@@ -10,9 +10,8 @@ namespace DRABELIO
     /// InnerText1) and its duration (Value2). The check box carries the caption and says whether
     /// the pin is used; the sliders take input only while it is checked.
     /// </summary>
-    public class BuzzerControl : UserControl
+    public class BuzzerControl : UsedControl
     {
-        private CheckBox chck_used;
         private Label lbl_inner1;
         private TrackBar trackBar1;
         private Label lbl_value1;
@@ -23,28 +22,6 @@ namespace DRABELIO
         public BuzzerControl()
         {
             InitializeComponent();
-        }
-
-        /// <summary>
-        /// The caption, shown on the check box.
-        /// </summary>
-        [Browsable(true),
-        DesignerSerializationVisibility(DesignerSerializationVisibility.Visible),
-        EditorBrowsable(EditorBrowsableState.Always)]
-        public override string Text
-        {
-            get { return base.Text; }
-            set
-            {
-                base.Text = value;
-                chck_used.Text = value;
-            }
-        }
-
-        public bool Used
-        {
-            get { return chck_used.Checked; }
-            set { chck_used.Checked = value; }
         }
 
         public string InnerText1
@@ -101,7 +78,7 @@ namespace DRABELIO
             set { trackBar2.TickFrequency = value; }
         }
 
-        private void chck_used_CheckedChanged(object sender, EventArgs e)
+        protected override void chck_used_CheckedChanged(object sender, EventArgs e)
         {
             trackBar1.Enabled = chck_used.Checked;
             trackBar2.Enabled = chck_used.Checked;
@@ -119,7 +96,6 @@ namespace DRABELIO
 
         private void InitializeComponent()
         {
-            chck_used = new CheckBox();
             lbl_inner1 = new Label();
             trackBar1 = new TrackBar();
             lbl_value1 = new Label();
@@ -129,13 +105,6 @@ namespace DRABELIO
             ((ISupportInitialize)trackBar1).BeginInit();
             ((ISupportInitialize)trackBar2).BeginInit();
             SuspendLayout();
-
-            chck_used.AutoSize = true;
-            chck_used.Location = new Point(3, 3);
-            chck_used.Name = "chck_used";
-            chck_used.TabIndex = 0;
-            chck_used.UseVisualStyleBackColor = true;
-            chck_used.CheckedChanged += new EventHandler(chck_used_CheckedChanged);
 
             lbl_inner1.AutoSize = true;
             lbl_inner1.Location = new Point(5, 26);
@@ -174,15 +143,12 @@ namespace DRABELIO
             lbl_value2.TabIndex = 6;
             lbl_value2.Text = "0";
 
-            AutoScaleMode = AutoScaleMode.None;
-            BorderStyle = BorderStyle.FixedSingle;
             Controls.Add(lbl_value2);
             Controls.Add(trackBar2);
             Controls.Add(lbl_inner2);
             Controls.Add(lbl_value1);
             Controls.Add(trackBar1);
             Controls.Add(lbl_inner1);
-            Controls.Add(chck_used);
             Name = "BuzzerControl";
             Size = new Size(251, 137);
             ((ISupportInitialize)trackBar1).EndInit();

@@ -10,13 +10,12 @@ namespace DRABELIO
     /// slider (0 to Max), or as an edge. The check box carries the caption and says whether the pin
     /// is used; the settings below it take input only while it is checked.
     /// </summary>
-    public partial class CustomInputControl : UserControl
+    public partial class CustomInputControl : UsedControl
     {
         public enum CustomInputType { Signal, Edge }
         public enum CustomInputState { High, Low }
         public enum CustomInputEdge { Positive, Negative }
 
-        private CheckBox chck_used;
         private Panel pnl_settings;
         private Panel pnl_type;
         private RadioButton rdio_signal;
@@ -33,28 +32,6 @@ namespace DRABELIO
         public CustomInputControl()
         {
             InitializeComponent();
-        }
-
-        /// <summary>
-        /// The caption, shown on the check box.
-        /// </summary>
-        [Browsable(true),
-        DesignerSerializationVisibility(DesignerSerializationVisibility.Visible),
-        EditorBrowsable(EditorBrowsableState.Always)]
-        public override string Text
-        {
-            get { return base.Text; }
-            set
-            {
-                base.Text = value;
-                chck_used.Text = value;
-            }
-        }
-
-        public bool Used
-        {
-            get { return chck_used.Checked; }
-            set { chck_used.Checked = value; }
         }
 
         public CustomInputType Type
@@ -108,7 +85,7 @@ namespace DRABELIO
             set { trackBar1.TickFrequency = value; }
         }
 
-        private void chck_used_CheckedChanged(object sender, EventArgs e)
+        protected override void chck_used_CheckedChanged(object sender, EventArgs e)
         {
             pnl_settings.Enabled = chck_used.Checked;
         }
@@ -120,7 +97,6 @@ namespace DRABELIO
 
         private void InitializeComponent()
         {
-            chck_used = new CheckBox();
             pnl_settings = new Panel();
             pnl_type = new Panel();
             rdio_signal = new RadioButton();
@@ -139,13 +115,6 @@ namespace DRABELIO
             pnl_state.SuspendLayout();
             pnl_edge.SuspendLayout();
             SuspendLayout();
-
-            chck_used.AutoSize = true;
-            chck_used.Location = new Point(3, 3);
-            chck_used.Name = "chck_used";
-            chck_used.TabIndex = 0;
-            chck_used.UseVisualStyleBackColor = true;
-            chck_used.CheckedChanged += new EventHandler(chck_used_CheckedChanged);
 
             rdio_signal.AutoSize = true;
             rdio_signal.Checked = true;
@@ -239,10 +208,7 @@ namespace DRABELIO
             pnl_settings.Size = new Size(230, 135);
             pnl_settings.TabIndex = 1;
 
-            AutoScaleMode = AutoScaleMode.None;
-            BorderStyle = BorderStyle.FixedSingle;
             Controls.Add(pnl_settings);
-            Controls.Add(chck_used);
             Name = "CustomInputControl";
             Size = new Size(239, 175);
             ((ISupportInitialize)trackBar1).EndInit();

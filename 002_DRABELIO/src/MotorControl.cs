@@ -9,9 +9,8 @@ namespace DRABELIO
     /// One motor of the motor dialog. The check box carries the caption and says whether the motor
     /// is used; the direction and the slider below it give a signed speed from -100 to 100.
     /// </summary>
-    public class MotorControl : UserControl
+    public class MotorControl : UsedControl
     {
-        private CheckBox chck_used;
         private RadioButton rdio_forward;
         private RadioButton rdio_stop;
         private RadioButton rdio_backward;
@@ -21,28 +20,6 @@ namespace DRABELIO
         public MotorControl()
         {
             InitializeComponent();
-        }
-
-        /// <summary>
-        /// The caption, shown on the check box.
-        /// </summary>
-        [Browsable(true),
-        DesignerSerializationVisibility(DesignerSerializationVisibility.Visible),
-        EditorBrowsable(EditorBrowsableState.Always)]
-        public override string Text
-        {
-            get { return base.Text; }
-            set
-            {
-                base.Text = value;
-                chck_used.Text = value;
-            }
-        }
-
-        public bool Used
-        {
-            get { return chck_used.Checked; }
-            set { chck_used.Checked = value; }
         }
 
         private Direction direction
@@ -73,7 +50,7 @@ namespace DRABELIO
             }
         }
 
-        private void chck_used_CheckedChanged(object sender, EventArgs e)
+        protected override void chck_used_CheckedChanged(object sender, EventArgs e)
         {
             rdio_forward.Enabled = chck_used.Checked;
             rdio_stop.Enabled = chck_used.Checked;
@@ -88,7 +65,6 @@ namespace DRABELIO
 
         private void InitializeComponent()
         {
-            chck_used = new CheckBox();
             rdio_forward = new RadioButton();
             rdio_stop = new RadioButton();
             rdio_backward = new RadioButton();
@@ -96,13 +72,6 @@ namespace DRABELIO
             lbl_value = new Label();
             ((ISupportInitialize)trackBar1).BeginInit();
             SuspendLayout();
-
-            chck_used.AutoSize = true;
-            chck_used.Location = new Point(3, 3);
-            chck_used.Name = "chck_used";
-            chck_used.TabIndex = 0;
-            chck_used.UseVisualStyleBackColor = true;
-            chck_used.CheckedChanged += new EventHandler(chck_used_CheckedChanged);
 
             rdio_forward.AutoSize = true;
             rdio_forward.Checked = true;
@@ -148,14 +117,11 @@ namespace DRABELIO
             lbl_value.TabIndex = 5;
             lbl_value.Text = "0";
 
-            AutoScaleMode = AutoScaleMode.None;
-            BorderStyle = BorderStyle.FixedSingle;
             Controls.Add(lbl_value);
             Controls.Add(trackBar1);
             Controls.Add(rdio_backward);
             Controls.Add(rdio_stop);
             Controls.Add(rdio_forward);
-            Controls.Add(chck_used);
             Name = "MotorControl";
             Size = new Size(290, 100);
             ((ISupportInitialize)trackBar1).EndInit();

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -9,7 +8,7 @@ namespace DRABELIO
     /// One pin of a sensor or output dialog. The check box carries the caption and says whether the
     /// pin is used; the two radio options below it take input only while it is checked.
     /// </summary>
-    public partial class RadioContainer : UserControl
+    public partial class RadioContainer : UsedControl
     {
         public static class ContainerChoice
         {
@@ -17,29 +16,12 @@ namespace DRABELIO
             public const RadioContainerChoice SecondOption = RadioContainerChoice.SecondChoice;
         }
 
-        private CheckBox chck_used;
         private RadioButton rdio_first;
         private RadioButton rdio_second;
 
         public RadioContainer()
         {
             InitializeComponent();
-        }
-
-        /// <summary>
-        /// The caption, shown on the check box.
-        /// </summary>
-        [Browsable(true),
-        DesignerSerializationVisibility(DesignerSerializationVisibility.Visible),
-        EditorBrowsable(EditorBrowsableState.Always)]
-        public override string Text
-        {
-            get { return base.Text; }
-            set
-            {
-                base.Text = value;
-                chck_used.Text = value;
-            }
         }
 
         public string FirstChoiceText
@@ -52,12 +34,6 @@ namespace DRABELIO
         {
             get { return rdio_second.Text; }
             set { rdio_second.Text = value; }
-        }
-
-        public bool Used
-        {
-            get { return chck_used.Checked; }
-            set { chck_used.Checked = value; }
         }
 
         /// <summary>
@@ -73,7 +49,7 @@ namespace DRABELIO
             }
         }
 
-        private void chck_used_CheckedChanged(object sender, EventArgs e)
+        protected override void chck_used_CheckedChanged(object sender, EventArgs e)
         {
             rdio_first.Enabled = chck_used.Checked;
             rdio_second.Enabled = chck_used.Checked;
@@ -81,17 +57,9 @@ namespace DRABELIO
 
         private void InitializeComponent()
         {
-            chck_used = new CheckBox();
             rdio_first = new RadioButton();
             rdio_second = new RadioButton();
             SuspendLayout();
-
-            chck_used.AutoSize = true;
-            chck_used.Location = new Point(3, 3);
-            chck_used.Name = "chck_used";
-            chck_used.TabIndex = 0;
-            chck_used.UseVisualStyleBackColor = true;
-            chck_used.CheckedChanged += new EventHandler(chck_used_CheckedChanged);
 
             rdio_first.AutoSize = true;
             rdio_first.Checked = true;
@@ -109,11 +77,8 @@ namespace DRABELIO
             rdio_second.TabIndex = 2;
             rdio_second.UseVisualStyleBackColor = true;
 
-            AutoScaleMode = AutoScaleMode.None;
-            BorderStyle = BorderStyle.FixedSingle;
             Controls.Add(rdio_second);
             Controls.Add(rdio_first);
-            Controls.Add(chck_used);
             Name = "RadioContainer";
             Size = new Size(133, 97);
             ResumeLayout(false);
