@@ -24,13 +24,17 @@ namespace DRABELIO.Tests
             Invoke(dialog, "btn_ok_Click");
         }
 
-        static void Invoke(Form dialog, string handler)
+        internal static void Invoke(Form dialog, string handler)
         {
-            dialog.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
+            // A handler may be private to a base dialog, as frm_ir's and frm_mic's are to frm_touch.
+            Type type = dialog.GetType();
+            while (type.GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic) == null)
+                type = type.BaseType;
+            type.GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(dialog, new object[] { dialog, EventArgs.Empty });
         }
 
-        static T Field<T>(object owner, string name)
+        internal static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner);
         }

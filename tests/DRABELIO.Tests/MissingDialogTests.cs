@@ -1,25 +1,13 @@
 using System;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static DRABELIO.Tests.DialogTests;
 
 namespace DRABELIO.Tests
 {
     public class MissingDialogTests
     {
-        private static T Field<T>(Form form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        private static void Call(Form form, string handler)
-        {
-            // frm_ir and frm_mic take their handlers from frm_touch.
-            Type type = form is frm_touch ? typeof(frm_touch) : form.GetType();
-            type.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
-        }
-
         private static InputPinConfiguration[] InputsWithCdsOn2()
         {
             InputPinConfiguration[] inputs = new InputPinConfiguration[8];
@@ -33,12 +21,12 @@ namespace DRABELIO.Tests
             using (frm_touch dialog = new frm_touch(InputsWithCdsOn2()))
             {
                 dialog.ModelName = "DRABELIO 3";
-                Call(dialog, "frm_touch_Load");
+                Invoke(dialog, "frm_touch_Load");
                 dialog.Containers[0].Used = true;
                 dialog.Containers[2].Used = true;
                 dialog.Containers[2].Choice = RadioContainer.ContainerChoice.SecondOption;
                 Field<ComboBox>(dialog, "cmbo_logicOper").SelectedIndex = 1;
-                Call(dialog, "btn_ok_Click");
+                Invoke(dialog, "btn_ok_Click");
 
                 Assert.Equal(DialogResult.OK, dialog.DialogResult);
                 Assert.Equal("if(touch(1, PRESSED) == TRUE || touch(3, RELEASED) == TRUE){ \r\n", dialog.Code);
@@ -60,8 +48,8 @@ namespace DRABELIO.Tests
                 ir.Containers[1].Used = true;
                 mic.Containers[3].Used = true;
                 mic.Containers[3].Choice = ChoiceSensors.NONE;
-                Call(ir, "btn_ok_Click");
-                Call(mic, "btn_ok_Click");
+                Invoke(ir, "btn_ok_Click");
+                Invoke(mic, "btn_ok_Click");
 
                 Assert.Equal("if(ir(2, SENSED) == TRUE){ \r\n", ir.Code);
                 Assert.Equal("IR : [IN2]=[Sensed]", ir.Text);
@@ -77,9 +65,9 @@ namespace DRABELIO.Tests
             using (frm_servo1 servo = new frm_servo1(new OutputPinConfiguration[8]))
             using (frm_motor motor = new frm_motor())
             {
-                Call(touch, "btn_ok_Click");
-                Call(servo, "btn_ok_Click");
-                Call(motor, "btn_ok_Click");
+                Invoke(touch, "btn_ok_Click");
+                Invoke(servo, "btn_ok_Click");
+                Invoke(motor, "btn_ok_Click");
 
                 Assert.Equal(DialogResult.Cancel, touch.DialogResult);
                 Assert.Equal(DialogResult.Cancel, servo.DialogResult);
@@ -99,7 +87,7 @@ namespace DRABELIO.Tests
                 Field<ServoMotorControl>(dialog, "svc_value").Value = 120;
                 Field<ServoMotorControl>(dialog, "svc_speed").Value = 3;
                 Field<ServoMotorControl>(dialog, "svc_gain").Value = 7;
-                Call(dialog, "btn_ok_Click");
+                Invoke(dialog, "btn_ok_Click");
 
                 Assert.Equal(DialogResult.OK, dialog.DialogResult);
                 Assert.Equal(new[] { 120, 3, 7 }, new[] { dialog.svValue, dialog.svSpeed, dialog.svGain });
@@ -119,7 +107,7 @@ namespace DRABELIO.Tests
                 dialog.Containers[0].Speed = 50;
                 dialog.Containers[1].Used = true;
                 dialog.Containers[1].Speed = -30;
-                Call(dialog, "btn_ok_Click");
+                Invoke(dialog, "btn_ok_Click");
 
                 Assert.Equal("motor(1, 50);\r\nmotor(2, -30);\r\n", dialog.Code);
                 Assert.Equal("Motor : [M1 = 50], [M2 = -30]", dialog.Text);
@@ -134,8 +122,8 @@ namespace DRABELIO.Tests
             {
                 Field<ComboBox>(input, "cmbo_inputs").SelectedIndex = 2;
                 Field<TextBox>(text, "txt_message").Text = "hello";
-                Call(input, "btn_ok_Click");
-                Call(text, "btn_ok_Click");
+                Invoke(input, "btn_ok_Click");
+                Invoke(text, "btn_ok_Click");
 
                 Assert.Equal(0, input.radioSelected);
                 Assert.Equal("INPUT 3", input.Data);
@@ -147,14 +135,14 @@ namespace DRABELIO.Tests
         }
 
         [Fact]
-        public void DelayDialogWritesTheDelayCall()
+        public void DelayDialogWritesTheDelayInvoke()
         {
             using (frm_delay dialog = new frm_delay())
             {
                 Field<NumericUpDown>(dialog, "num_hours").Value = 1;
                 Field<NumericUpDown>(dialog, "num_seconds").Value = 3;
                 Field<NumericUpDown>(dialog, "num_milliseconds").Value = 400;
-                Call(dialog, "btn_ok_Click");
+                Invoke(dialog, "btn_ok_Click");
 
                 Assert.Equal(new[] { 1, 0, 3, 400 }, new[] { dialog.Hours, dialog.Minutes, dialog.Seconds, dialog.Milliseconds });
                 Assert.Equal("delay(1,0,3,400);\r\n", dialog.Code);
@@ -183,7 +171,7 @@ namespace DRABELIO.Tests
             using (frm_delay dDelay = new frm_delay(delay))
             {
                 foreach (Form dialog in new Form[] { dTouch, dServo, dMotor, dLcd, dDelay })
-                    Call(dialog, "btn_ok_Click");
+                    Invoke(dialog, "btn_ok_Click");
 
                 Assert.Equal("if(touch(1, PRESSED) == TRUE || touch(3, RELEASED) == TRUE){ \r\n", dTouch.Code);
                 Assert.Equal(red, dTouch.backgroundColor);
