@@ -76,6 +76,8 @@ namespace DRABELIO
             // stay unchanged, or saved trees lose this value.
             this.bendAvilable = info.GetBoolean("endAvilable");
             this.Label = info.GetString("Label");
+            // TreeNode's own key, which GetObjectData adds where Mono's TreeNode leaves it out.
+            this.Name = info.GetString("Name");
         }
 
         /// <summary>
@@ -102,15 +104,16 @@ namespace DRABELIO
         }
 
         /// <summary>
-        /// Mono's TreeNode writes its own keys without calling Serialize, and reads children back
-        /// only from the keys that .NET's TreeNode writes. So Serialize is called here, and on Mono
-        /// the children are also added under those keys.
+        /// Mono's TreeNode writes its own keys without calling Serialize, leaves out Name, and reads
+        /// children back only from the keys that .NET's TreeNode writes. So Serialize is called
+        /// here, and on Mono the name and the children are also added under .NET's keys.
         /// </summary>
         void ISerializable.GetObjectData(SerializationInfo si, StreamingContext context)
         {
             Serialize(si, context);
             if (System.Type.GetType("Mono.Runtime") != null)
             {
+                si.AddValue("Name", this.Name);
                 si.AddValue("ChildCount", this.Nodes.Count);
                 for (int i = 0; i < this.Nodes.Count; i++)
                     si.AddValue("children" + i, this.Nodes[i], typeof(TreeNode));

@@ -299,7 +299,7 @@ namespace DRABELIO
         private System.Windows.Forms.Button btn_cancel;
         private System.Windows.Forms.Button btn_ok;
         private System.Windows.Forms.PictureBox pictureBox1;
-        private System.Windows.Forms.TextBox txt_name;
+        public System.Windows.Forms.TextBox txt_name;
         private System.Windows.Forms.Label label1;
         private CustomInputControl customInputControl1;
         private CustomInputControl customInputControl2;

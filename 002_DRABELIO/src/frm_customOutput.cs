@@ -446,7 +446,7 @@ namespace DRABELIO
 		private Button btn_cancel;
 		private Button btn_ok;
         private Label label1;
-		private TextBox txt_name;
+		public TextBox txt_name;
 		private Button btn_color;
         private Label label2;
 	

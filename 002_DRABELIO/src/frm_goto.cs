@@ -24,13 +24,15 @@ namespace DRABELIO
             InitializeComponent();
 
             CallRecursive(tree);
+            backgroundColor = cls.backgroundColor;
+            btn_color.BackColor = backgroundColor;
             for (int i = 0; i < comboBox1.Items.Count;i++)
             {
                 string currentText= comboBox1.Items[i].ToString();
 
-                // This is a prefix match and the loop does not stop, so the last match wins. A
-                // goLineNo of 1 also matches entries for 10 or 12.
-                if (currentText.StartsWith(cls.goLineNo + ""))
+                // The number is matched with the " ;" after it, so a goLineNo of 1 does not also
+                // match entries for 10 or 12.
+                if (currentText.StartsWith(cls.goLineNo + " ;"))
                 {
                     comboBox1.SelectedIndex = i;
                 }

@@ -276,7 +276,7 @@ namespace DRABELIO {
         public void AfterDialogClickMic(clMic clsMic, RadioContainer[] Containers) {
             for (int i = 0; i < Containers.Length; i++) {
                 InputPinConfiguration inputConfig = new InputPinConfiguration();
-                if (Containers[i].Used == true && (ginputConfiguration[i] == null || ginputConfiguration[i].Type == InputDevices.MIC || ginputConfiguration[i].Type == InputDevices.NONE)) {
+                if (Containers[i] != null && Containers[i].Used == true && (ginputConfiguration[i] == null || ginputConfiguration[i].Type == InputDevices.MIC || ginputConfiguration[i].Type == InputDevices.NONE)) {
                     inputConfig.Choice = Containers[i].Choice;
                     inputConfig.PinNumber = i + 1;
                     inputConfig.Used = true;
@@ -295,7 +295,7 @@ namespace DRABELIO {
         public void AfterDialogClickCDS(clCDS clsCDS, RadioContainer[] Containers) {
             for (int i = 0; i < Containers.Length; i++) {
                 InputPinConfiguration inputConfig = new InputPinConfiguration();
-                if (Containers[i].Used == true && (ginputConfiguration[i] == null || ginputConfiguration[i].Type == InputDevices.CDS || ginputConfiguration[i].Type == InputDevices.NONE)) {
+                if (Containers[i] != null && Containers[i].Used == true && (ginputConfiguration[i] == null || ginputConfiguration[i].Type == InputDevices.CDS || ginputConfiguration[i].Type == InputDevices.NONE)) {
                     inputConfig.Choice = Containers[i].Choice;
                     inputConfig.PinNumber = i + 1;
                     inputConfig.Used = true;
@@ -316,7 +316,7 @@ namespace DRABELIO {
                 InputPinConfiguration inputConfig = new InputPinConfiguration();
                 // Custom pins store edge, level, signal type and state instead of a Choice.
                 // CheckUsed reads them through clCustomInput.
-                if (Containers[i].Used == true && (ginputConfiguration[i] == null || ginputConfiguration[i].Type == InputDevices.CUSTOMINPUT || ginputConfiguration[i].Type == InputDevices.NONE)) {
+                if (Containers[i] != null && Containers[i].Used == true && (ginputConfiguration[i] == null || ginputConfiguration[i].Type == InputDevices.CUSTOMINPUT || ginputConfiguration[i].Type == InputDevices.NONE)) {
                     inputConfig.PinNumber = i + 1;
                     inputConfig.ciEdge = Containers[i].Edge;
                     inputConfig.ciSignalLevel = Containers[i].Value;

@@ -126,6 +126,7 @@ namespace DRABELIO
                         if (frmform.ShowDialog() == DialogResult.OK)
                         {
                             clCInput.Text = frmform.Text; //Comand Column
+                            clCInput.Name = frmform.txt_name.Text;
                             AfterDialogClickCustomInput(clCInput, frmform.Containers);
                             clCInput.CombinationOperator = frmform.CombinationOperator; //When column
                             clCInput.Code = frmform.Code;
@@ -212,33 +213,9 @@ namespace DRABELIO
                         {
                             // A used container claims pin i only if the shared slot is free or
                             // already holds this same device type. A pin held by another device
-                            // type is left as it is, without any message. Unused containers change
-                            // nothing, because input steps never release a pin here.
-                            for (int i = 0; i < frmform.Containers.Length; i++)
-                            {
-                                if (frmform.Containers[i].Used)
-                                {
-                                    if (ginputConfiguration[i] == null ||
-                                        ginputConfiguration[i].Type == InputDevices.VIBRATOR)
-                                    {
-                                        InputPinConfiguration inPin = new InputPinConfiguration();
-                                        inPin.Choice = frmform.Containers[i].Choice;
-                                        // Pins are numbered from 1, so container index 0 is pin 1
-                                        // and index 7 is pin 8.
-                                        inPin.PinNumber = i + 1;
-                                        inPin.Used = true;
-                                        inPin.Type = InputDevices.VIBRATOR;
-
-                                        // The same object goes into the step and into the shared
-                                        // table. Later changes made through either one are seen by
-                                        // both.
-                                        clv.inputPinConfig[i] = inPin;
-
-                                        ginputConfiguration[i] = inPin;
-                                    }
-                                }
-                            }
-
+                            // type is left as it is, without any message. An unused container
+                            // gives up the step's own slot, as for the other input steps.
+                            AfterDialogClickVibratorInput(clv, frmform.Containers);
                             clv.CombinationOperator = frmform.CombinationOperator;
                             clv.Text = frmform.Text;
                             clv.Code = frmform.Code;
@@ -252,26 +229,7 @@ namespace DRABELIO
                         frmform.ModelName = this.modelName;
                         if (frmform.ShowDialog() == DialogResult.OK)
                         {
-                            for (int i = 0; i < frmform.Containers.Length; i++)
-                            {
-                                if (frmform.Containers[i].Used)
-                                {
-                                    if (ginputConfiguration[i] == null ||
-                                        ginputConfiguration[i].Type == InputDevices.MAGNETIC)
-                                    {
-                                        InputPinConfiguration inPin = new InputPinConfiguration();
-                                        inPin.Choice = frmform.Containers[i].Choice;
-                                        inPin.PinNumber = i + 1;
-                                        inPin.Used = true;
-                                        inPin.Type = InputDevices.MAGNETIC;
-
-                                        clm.inputPinConfig[i] = inPin;
-
-                                        ginputConfiguration[i] = inPin;
-                                    }
-                                }
-                            }
-
+                            AfterDialogClickMagneticInput(clm, frmform.Containers);
                             clm.CombinationOperator = frmform.CombinationOperator;
                             clm.Text = frmform.Text;
                             clm.Code = frmform.Code;
@@ -285,26 +243,7 @@ namespace DRABELIO
                         frmform.ModelName = this.modelName;
                         if (frmform.ShowDialog() == DialogResult.OK)
                         {
-                            for (int i = 0; i < frmform.Containers.Length; i++)
-                            {
-                                if (frmform.Containers[i].Used)
-                                {
-                                    if (ginputConfiguration[i] == null ||
-                                        ginputConfiguration[i].Type == InputDevices.TILT)
-                                    {
-                                        InputPinConfiguration inPin = new InputPinConfiguration();
-                                        inPin.Choice = frmform.Containers[i].Choice;
-                                        inPin.PinNumber = i + 1;
-                                        inPin.Used = true;
-                                        inPin.Type = InputDevices.TILT;
-
-                                        clt.inputPinConfig[i] = inPin;
-
-                                        ginputConfiguration[i] = inPin;
-                                    }
-                                }
-                            }
-
+                            AfterDialogClickTiltInput(clt, frmform.Containers);
                             clt.CombinationOperator = frmform.CombinationOperator;
                             clt.Text = frmform.Text;
                             clt.Code = frmform.Code;
@@ -318,26 +257,7 @@ namespace DRABELIO
                         frmform.ModelName = this.modelName;
                         if (frmform.ShowDialog() == DialogResult.OK)
                         {
-                            for (int i = 0; i < frmform.Containers.Length; i++)
-                            {
-                                if (frmform.Containers[i].Used)
-                                {
-                                    if (ginputConfiguration[i] == null ||
-                                        ginputConfiguration[i].Type == InputDevices.FLAME)
-                                    {
-                                        InputPinConfiguration inPin = new InputPinConfiguration();
-                                        inPin.Choice = frmform.Containers[i].Choice;
-                                        inPin.PinNumber = i + 1;
-                                        inPin.Used = true;
-                                        inPin.Type = InputDevices.FLAME;
-
-                                        clf.inputPinConfig[i] = inPin;
-
-                                        ginputConfiguration[i] = inPin;
-                                    }
-                                }
-                            }
-
+                            AfterDialogClickFlameInput(clf, frmform.Containers);
                             clf.CombinationOperator = frmform.CombinationOperator;
                             clf.Text = frmform.Text;
                             clf.Code = frmform.Code;
@@ -421,6 +341,7 @@ namespace DRABELIO
                             }
 
                             clcust.Text = frmform.Text;
+                            clcust.Name = frmform.txt_name.Text;
                             clcust.Code = frmform.Code;
                             clcust.backgroundColor = frmform.backgroundColor;
                         }

@@ -203,6 +203,7 @@ namespace DRABELIO
 			              ginputConfiguration[i] = IPC;
 			          }
 			      }
+			      mapping.Name = Dlg.txt_name.Text;
 			      mapping.Text = Dlg.Text;
 			      mapping.Code = Dlg.Code;
 			      mapping.backgroundColor = Dlg.backgroundColor;
@@ -420,6 +421,7 @@ namespace DRABELIO
 			              }
 			          }
 
+			          mapping.Name = Dlg.txt_name.Text;
 			          mapping.Text = Dlg.Text;
 			          mapping.Code = Dlg.Code;
 			          mapping.backgroundColor = Dlg.backgroundColor;

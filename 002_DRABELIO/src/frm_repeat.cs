@@ -35,6 +35,8 @@ namespace DRABELIO
         public frm_repeat(clLoop currentRepeat)
         {
             InitializeComponent();
+            backgroundColor = currentRepeat.backgroundColor;
+            btn_color.BackColor = backgroundColor;
             // A loopType of 0 restores ForEver; any other value restores FOR with its stored
             // count.
             if (currentRepeat.loopType == 0)

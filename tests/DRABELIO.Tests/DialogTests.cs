@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -18,6 +19,7 @@ namespace DRABELIO.Tests
     {
         const RadioContainerChoice First = RadioContainer.ContainerChoice.FirstOption;
         const RadioContainerChoice Second = RadioContainer.ContainerChoice.SecondOption;
+        static readonly Color Red = Color.FromArgb(100, 255, 0, 0);
 
         static void PressOk(Form dialog)
         {
@@ -193,6 +195,12 @@ namespace DRABELIO.Tests
             frm_repeat edit = new frm_repeat(new clLoop { loopType = add.loopType, loopCount = add.loopCount });
             PressOk(edit);
             Assert.Equal(add.Text, edit.Text);
+
+            // A forever loop's dialog returns early: its colour is still the block's.
+            frm_repeat forever = new frm_repeat(new clLoop { loopType = 0, backgroundColor = Red });
+            PressOk(forever);
+            Assert.Equal("Repeat : [Forever]", forever.Text);
+            Assert.Equal(Red, forever.backgroundColor);
         }
 
         [Fact]
@@ -200,16 +208,20 @@ namespace DRABELIO.Tests
         {
             TreeView tree = new TreeView();
             tree.Nodes.Add(new clProgramStart());
-            tree.Nodes[0].Nodes.Add(new clStop { NodeNo = 1 });
-            tree.Nodes.Add(new clProgramEnd { NodeNo = 2 });
+            for (int line = 1; line <= 10; line++)
+                tree.Nodes[0].Nodes.Add(new clStop { NodeNo = line });
+            tree.Nodes.Add(new clProgramEnd { NodeNo = 11 });
             frm_goto add = new frm_goto(tree, 1);
             PressOk(add);
             AssertOk(add, "Goto Label_* ( Stop )", "goto Label_*;\r\n");
             Assert.Equal(1, add.labelIndex);
 
-            frm_goto edit = new frm_goto(tree, 0, new clGoto { goLineNo = 1 });
+            // Line 1, not line 10, and the block's colour.
+            frm_goto edit = new frm_goto(tree, 0, new clGoto { goLineNo = 1, backgroundColor = Red });
             PressOk(edit);
             Assert.Equal(add.Text, edit.Text);
+            Assert.Equal(1, edit.labelIndex);
+            Assert.Equal(Red, edit.backgroundColor);
         }
 
         /// <summary>

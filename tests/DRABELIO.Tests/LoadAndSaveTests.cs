@@ -27,7 +27,7 @@ namespace DRABELIO.Tests
             clLoop loop = new clLoop { Text = "Repeat : [For : 3]", Code = "for(int counter_1=0;counter_1<3;counter_1++){\r\n", loopType = 1, loopCount = 3 };
             clMotor motor = new clMotor { Text = "Motor", Code = "motor(1, -30);\r\n" };
             motor.motorSpeed[0] = 70;
-            loop.Nodes.AddRange(new TreeNode[] { new clGoto { Text = "Goto Label_1 ( CDS )", Code = "goto Label_1;\r\n", goLineNo = 1 }, motor });
+            loop.Nodes.AddRange(new TreeNode[] { new clGoto { Text = "Goto Label_1 ( CDS )", Code = "goto Label_1;\r\n", goLineNo = 1 }, motor, new clCustomOut { Name = "Arm", Text = "Custom Output(Arm) : " } });
 
             clProgramStart start = new clProgramStart();
             start.Nodes.AddRange(new TreeNode[] { cds, new clFunctionEnd(), counter, new clFunctionEnd(), loop, new clFunctionEnd() });
@@ -86,6 +86,7 @@ namespace DRABELIO.Tests
                 if (expected is TreeNode)
                 {
                     Assert.Equal(((TreeNode)expected).Text, ((TreeNode)actual).Text);
+                    Assert.Equal(((TreeNode)expected).Name, ((TreeNode)actual).Name);
                     Assert.Equal(((TreeNode)expected).Nodes.Count, ((TreeNode)actual).Nodes.Count);
                     for (int i = 0; i < ((TreeNode)expected).Nodes.Count; i++)
                         AssertSame(((TreeNode)expected).Nodes[i], ((TreeNode)actual).Nodes[i]);

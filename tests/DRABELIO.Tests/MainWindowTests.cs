@@ -178,18 +178,28 @@ namespace DRABELIO.Tests
                 ((CheckBox)Find(dialog, "chck_up")).Checked = true;
             if (dialog is frm_counter)
             {
-                // The counter's sensor dialog opens from its own loop, after this answer.
-                dialog.BeginInvoke((Action)(() =>
-                {
-                    When<frm_touch>(Fill);
-                    Click(dialog, "btn_touch");
-                    Find(dialog, "txt_countNumber").Text = "3";
-                    Find(dialog, "txt_delaytime").Text = "100";
-                    Click(dialog, "btn_ok");
-                }));
+                FillCounter<frm_touch>(dialog, "btn_touch");
                 return;
             }
             Click(dialog, "btn_ok");
+        }
+
+        private void FillCounter<T>(Form counter, string sensor) where T : Form
+        {
+            // The counter's sensor dialog opens from its own loop, after this answer.
+            counter.BeginInvoke((Action)(() =>
+            {
+                When<T>(Fill);
+                Click(counter, sensor);
+                Find(counter, "txt_countNumber").Text = "3";
+                Find(counter, "txt_delaytime").Text = "100";
+                Click(counter, "btn_ok");
+            }));
+        }
+
+        private void Edit(TreeNode node)
+        {
+            Raise(Tree, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 40, Middle(node, 40).Y, 0));
         }
 
         private void DropFilled(string button, TreeNode target)
@@ -290,7 +300,7 @@ namespace DRABELIO.Tests
             TreeNode delay = Start.Nodes[0];
 
             When<frm_delay>(d => { ((NumericUpDown)Find(d, "num_seconds")).Value = 2; Click(d, "btn_ok"); });
-            Raise(Tree, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 40, Middle(delay, 40).Y, 0));
+            Edit(delay);
             Assert.Contains("delay(0,0,2,0);", Code);
 
             Raise(Tree, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, Tree.Width - 50, Middle(delay, 0).Y, 0));
@@ -311,8 +321,40 @@ namespace DRABELIO.Tests
             TreeNode lcd = Start.Nodes[0];
 
             When<frm_LCD>(d => { Find(d, "txt_message").Text = "bye"; Click(d, "btn_ok"); });
-            Raise(Tree, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 40, Middle(lcd, 40).Y, 0));
+            Edit(lcd);
             Assert.Contains("lcd(\"bye\");", Code);
+        }
+
+        [Fact]
+        public void EditingABlockKeepsWhatItsDialogLeftAsItWas()
+        {
+            Run("DRABELIO 5");
+            When<frm_counter>(d => FillCounter<frm_mic>(d, "btn_mic"));
+            Drop("btn_repeatTask", Start);
+            TreeNode counter = Start.Nodes[0];
+            When<frm_vibrator>(d => { d.Containers[1].Used = true; d.Containers[2].Used = true; Click(d, "btn_ok"); });
+            Drop("btn_vibrator", Start);
+            clVibrator vibrator = (clVibrator)Start.Nodes[0];
+            When<frm_customOutput>(d => { Find(d, "txt_name").Text = "Arm"; d.Containers[3].Used = true; Click(d, "btn_ok"); });
+            Drop("btn_customOutput", Start);
+            TreeNode output = Start.Nodes[0];
+
+            // Only the count of a counter around a mic.
+            When<frm_counter>(d => { Find(d, "txt_countNumber").Text = "7"; Click(d, "btn_ok"); });
+            Edit(counter);
+            Assert.Contains("if(counter(7, 100, mic(1", Code);
+
+            // An unticked pin leaves the block and is free again.
+            When<frm_vibrator>(d => { d.Containers[2].Used = false; Click(d, "btn_ok"); });
+            Edit(vibrator);
+            Assert.Null(vibrator.inputPinConfig[2]);
+            Assert.False(Get<InputPinConfiguration[]>("ginputConfiguration")[2].Used);
+
+            // The custom output's name, kept by the drop and by the edit.
+            When<frm_customOutput>(d => Click(d, "btn_ok"));
+            Edit(output);
+            Assert.Equal("Arm", output.Name);
+            Assert.StartsWith("Custom Output(Arm) : [OUT4]", output.Text);
         }
 
         [Fact]
