@@ -71,6 +71,8 @@ namespace FastColoredTextBoxNS
         protected override void OnContextMenuStripChanged(System.EventArgs e)
         {
             base.OnContextMenuStripChanged(e);
+            // Mono's TextBox opens its own menu, not the strip, while it has one.
+            textBox.ContextMenu = null;
             textBox.ContextMenuStrip = ContextMenuStrip;
         }
 

@@ -13,6 +13,7 @@
 #include <poll.h>
 #include <stdio.h>
 #include <stdlib.h>
+#include <termios.h>
 #include <unistd.h>
 
 static int master;
@@ -96,7 +97,7 @@ static void command(int c, const char *imagePath)
 int main(int argc, char **argv)
 {
     struct pollfd p;
-    int connected = 0, talked = 0, idle = 0;
+    int connected = 0, talked = 0, idle = 0, slave;
 
     if (argc != 3)
     {
@@ -124,7 +125,13 @@ int main(int argc, char **argv)
         poll(&p, 1, 100);
         if ((p.revents & POLLHUP) && !(p.revents & POLLIN))
         {
-            /* No program has the port open. */
+            /* No program has the port open; what it left unread is lost, as on a serial port. */
+            if (connected)
+            {
+                slave = open(ptsname(master), O_RDWR | O_NOCTTY | O_NONBLOCK);
+                tcflush(slave, TCIFLUSH);
+                close(slave);
+            }
             connected = 0;
             usleep(100000);
             continue;
