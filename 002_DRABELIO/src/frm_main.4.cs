@@ -211,8 +211,8 @@ namespace DRABELIO
                         frmform.ModelName = this.modelName;
                         if (frmform.ShowDialog() == DialogResult.OK)
                         {
-                            // A used container claims pin i only if the shared slot is free or
-                            // already holds this same device type. A pin held by another device
+                            // A used container claims pin i only if the shared slot is free, NONE
+                            // or already holds this same device type. A pin held by another device
                             // type is left as it is, without any message. An unused container
                             // gives up the step's own slot, as for the other input steps.
                             AfterDialogClickVibratorInput(clv, frmform.Containers);
