@@ -99,6 +99,7 @@ namespace DRABELIO
                 // both must be read.
                 proc.BeginErrorReadLine();
                 proc.BeginOutputReadLine();
+                makeProcess = proc;
                 refreshPorts();
                 // This is set as soon as make has started, not when it finishes. The build result
                 // arrives later through make_Exited, so true here means only that make was
@@ -124,6 +125,13 @@ namespace DRABELIO
               compiled = false;
               toolStripButton7.PerformClick();
               if (!compiled)
+                    return;
+              // make runs on its own and hands its output to this window through Invoke, so the
+              // wait keeps the window's messages moving. Only a build that succeeded is
+              // downloaded, so an old or missing main.hex is never sent.
+              while (!makeProcess.WaitForExit(100))
+                    Application.DoEvents();
+              if (makeProcess.ExitCode != 0)
                     return;
 
               // Closes the port again in case it is still open, because the download dialog opens
@@ -344,9 +352,11 @@ namespace DRABELIO
 
         private void SaveCode()
         {
-            // An empty saveFolder means no location is known yet, so the user is asked for one.
-            // Otherwise FileMode.Create overwrites the existing .ero file.
-            if (saveFolder == String.Empty)
+            // An empty saveFolder means no location is known yet, so the user is asked for one. A
+            // build before the first save sets saveFolder to its default folder, so a program
+            // still named "NoName" asks too. Otherwise FileMode.Create overwrites the existing
+            // .ero file.
+            if (saveFolder == String.Empty || saveName == "NoName")
             {
                
                 using (SaveFileDialog info = new SaveFileDialog())
@@ -485,7 +495,14 @@ namespace DRABELIO
                 // for first.
                 if ((serialPort != null) && (!serialPort.IsOpen))
                 {
-                    serialPort.Open();
+                    try
+                    {
+                        serialPort.Open();
+                    }
+                    catch
+                    {
+                        MessageBox.Show("Can not open the port");
+                    }
                 }
                 else if (comport != string.Empty)
                 {
@@ -595,9 +612,10 @@ namespace DRABELIO
         private void serialPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
           
-            // DataReceived fires on a worker thread. ReadExisting runs there, and Invoke carries
-            // the text to the UI thread, which owns txt_receivedData.
-            txt_receivedData.Invoke(new Action<string>(DataReceived), serialPort.ReadExisting());
+            // DataReceived fires on a worker thread. ReadExisting runs there, and BeginInvoke
+            // carries the text to the UI thread, which owns txt_receivedData. It does not wait for
+            // the UI thread, which may itself be waiting in Close for this handler to end.
+            txt_receivedData.BeginInvoke(new Action<string>(DataReceived), serialPort.ReadExisting());
           
         }
 
@@ -741,6 +759,7 @@ namespace DRABELIO
                 // painting.
                 SolidBrush sb = new SolidBrush(((DRABELIO_Tasks)e.Node).backgroundColor);
                 e.Graphics.FillRectangle(sb, backRect);
+                sb.Dispose();
             }
 
             // =================================================
@@ -928,6 +947,8 @@ namespace DRABELIO
             backRect = new Rectangle(tvProgram.Bounds.Width - 300, backRect.Top, 100, backRect.Height);
             e.Graphics.DrawLine(Linepen, backRect.Left, backRect.Top, backRect.Left, backRect.Bottom);
             e.Graphics.DrawString(((DRABELIO_Tasks)e.Node).NodeNo.ToString(), font, Brushes.Blue, backRect.Left + MarginLeft, backRect.Top + backRect.Height / 2, st);
+            Linepen.Dispose();
+            st.Dispose();
 
         }
 

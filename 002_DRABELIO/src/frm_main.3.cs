@@ -6,7 +6,8 @@ namespace DRABELIO {
         /// one child, numbers them 1, 2, 3, 4.
         /// </summary>
         private int ArrangeNodeNoRecursive(System.Windows.Forms.TreeNode treeNode, int nodeNo, ref string code, int nodeno, int inc, bool end) {
-            foreach (System.Windows.Forms.TreeNode node in treeNode.Nodes) {
+            // A copy of the children is walked, because a goto whose target goes is removed below.
+            foreach (System.Windows.Forms.TreeNode node in new System.Collections.ArrayList(treeNode.Nodes)) {
 
                 ((DRABELIO_Tasks)node).NodeNo = nodeNo;
 
@@ -147,12 +148,12 @@ namespace DRABELIO {
 
         /// <summary>
         /// For each pin index i, the node claims the pin when the dialog marks it used and the
-        /// global slot is empty, NONE, or already TOUCH. Otherwise the node gives up its slot.
+        /// global slot is empty, free, NONE, or already TOUCH. Otherwise the node gives up its slot.
         /// </summary>
         public void AfterDialogClickTouch(clTouch clstouch, RadioContainer[] Containers) {
             for (int i = 0; i < Containers.Length; i++) {
                 InputPinConfiguration inputConfig = new InputPinConfiguration();
-                if (Containers[i] != null && Containers[i].Used == true && (ginputConfiguration[i] == null || ginputConfiguration[i].Type == InputDevices.TOUCH || ginputConfiguration[i].Type == InputDevices.NONE)) {
+                if (Containers[i] != null && Containers[i].Used == true && (ginputConfiguration[i] == null || !ginputConfiguration[i].Used || ginputConfiguration[i].Type == InputDevices.TOUCH || ginputConfiguration[i].Type == InputDevices.NONE)) {
                     inputConfig.Choice = Containers[i].Choice;
                     // Slots are 0-based and pin numbers 1-based, so slot 0 is pin 1.
                     inputConfig.PinNumber = i + 1;
@@ -178,7 +179,7 @@ namespace DRABELIO {
                 // Same claim rule as for touch, but the release check below runs for every pin,
                 // including one just claimed. Because the object is shared, the claim stays Used
                 // only if some node reachable from tvProgram still reports the pin used.
-                if (Containers[i] != null && Containers[i].Used == true && (ginputConfiguration[i] == null || ginputConfiguration[i].Type == InputDevices.FLAME || ginputConfiguration[i].Type == InputDevices.NONE)) {
+                if (Containers[i] != null && Containers[i].Used == true && (ginputConfiguration[i] == null || !ginputConfiguration[i].Used || ginputConfiguration[i].Type == InputDevices.FLAME || ginputConfiguration[i].Type == InputDevices.NONE)) {
                     InputPinConfiguration inputConfig = new InputPinConfiguration();
                     inputConfig.Choice = Containers[i].Choice;
                     inputConfig.PinNumber = i + 1;
@@ -197,7 +198,7 @@ namespace DRABELIO {
 
         public void AfterDialogClickMagneticInput(clMagnetic cls, RadioContainer[] Containers) {
             for (int i = 0; i < Containers.Length; i++) {
-                if (Containers[i] != null && Containers[i].Used == true && (ginputConfiguration[i] == null || ginputConfiguration[i].Type == InputDevices.MAGNETIC || ginputConfiguration[i].Type == InputDevices.NONE)) {
+                if (Containers[i] != null && Containers[i].Used == true && (ginputConfiguration[i] == null || !ginputConfiguration[i].Used || ginputConfiguration[i].Type == InputDevices.MAGNETIC || ginputConfiguration[i].Type == InputDevices.NONE)) {
                     InputPinConfiguration inputConfig = new InputPinConfiguration();
                     inputConfig.Choice = Containers[i].Choice;
                     inputConfig.PinNumber = i + 1;
@@ -216,7 +217,7 @@ namespace DRABELIO {
 
         public void AfterDialogClickTiltInput(clTilt cls, RadioContainer[] Containers) {
             for (int i = 0; i < Containers.Length; i++) {
-                if (Containers[i] != null && Containers[i].Used == true && (ginputConfiguration[i] == null || ginputConfiguration[i].Type == InputDevices.TILT || ginputConfiguration[i].Type == InputDevices.NONE)) {
+                if (Containers[i] != null && Containers[i].Used == true && (ginputConfiguration[i] == null || !ginputConfiguration[i].Used || ginputConfiguration[i].Type == InputDevices.TILT || ginputConfiguration[i].Type == InputDevices.NONE)) {
                     InputPinConfiguration inputConfig = new InputPinConfiguration();
                     inputConfig.Choice = Containers[i].Choice;
                     inputConfig.PinNumber = i + 1;
@@ -235,7 +236,7 @@ namespace DRABELIO {
 
         public void AfterDialogClickVibratorInput(clVibrator cls, RadioContainer[] Containers) {
             for (int i = 0; i < Containers.Length; i++) {
-                if (Containers[i] != null && Containers[i].Used == true && (ginputConfiguration[i] == null || ginputConfiguration[i].Type == InputDevices.VIBRATOR || ginputConfiguration[i].Type == InputDevices.NONE)) {
+                if (Containers[i] != null && Containers[i].Used == true && (ginputConfiguration[i] == null || !ginputConfiguration[i].Used || ginputConfiguration[i].Type == InputDevices.VIBRATOR || ginputConfiguration[i].Type == InputDevices.NONE)) {
                     InputPinConfiguration inputConfig = new InputPinConfiguration();
                     inputConfig.Choice = Containers[i].Choice;
                     inputConfig.PinNumber = i + 1;
@@ -257,7 +258,7 @@ namespace DRABELIO {
                 InputPinConfiguration inputConfig = new InputPinConfiguration();
                 // Unlike the flame-style handlers, the release check here runs only when the pin
                 // is not claimed.
-                if (Containers[i].Used == true && (ginputConfiguration[i] == null || ginputConfiguration[i].Type == InputDevices.IR || ginputConfiguration[i].Type == InputDevices.NONE)) {
+                if (Containers[i].Used == true && (ginputConfiguration[i] == null || !ginputConfiguration[i].Used || ginputConfiguration[i].Type == InputDevices.IR || ginputConfiguration[i].Type == InputDevices.NONE)) {
                     inputConfig.Choice = Containers[i].Choice;
                     inputConfig.PinNumber = i + 1;
                     inputConfig.Used = true;
@@ -276,7 +277,7 @@ namespace DRABELIO {
         public void AfterDialogClickMic(clMic clsMic, RadioContainer[] Containers) {
             for (int i = 0; i < Containers.Length; i++) {
                 InputPinConfiguration inputConfig = new InputPinConfiguration();
-                if (Containers[i] != null && Containers[i].Used == true && (ginputConfiguration[i] == null || ginputConfiguration[i].Type == InputDevices.MIC || ginputConfiguration[i].Type == InputDevices.NONE)) {
+                if (Containers[i] != null && Containers[i].Used == true && (ginputConfiguration[i] == null || !ginputConfiguration[i].Used || ginputConfiguration[i].Type == InputDevices.MIC || ginputConfiguration[i].Type == InputDevices.NONE)) {
                     inputConfig.Choice = Containers[i].Choice;
                     inputConfig.PinNumber = i + 1;
                     inputConfig.Used = true;
@@ -295,7 +296,7 @@ namespace DRABELIO {
         public void AfterDialogClickCDS(clCDS clsCDS, RadioContainer[] Containers) {
             for (int i = 0; i < Containers.Length; i++) {
                 InputPinConfiguration inputConfig = new InputPinConfiguration();
-                if (Containers[i] != null && Containers[i].Used == true && (ginputConfiguration[i] == null || ginputConfiguration[i].Type == InputDevices.CDS || ginputConfiguration[i].Type == InputDevices.NONE)) {
+                if (Containers[i] != null && Containers[i].Used == true && (ginputConfiguration[i] == null || !ginputConfiguration[i].Used || ginputConfiguration[i].Type == InputDevices.CDS || ginputConfiguration[i].Type == InputDevices.NONE)) {
                     inputConfig.Choice = Containers[i].Choice;
                     inputConfig.PinNumber = i + 1;
                     inputConfig.Used = true;
@@ -316,7 +317,7 @@ namespace DRABELIO {
                 InputPinConfiguration inputConfig = new InputPinConfiguration();
                 // Custom pins store edge, level, signal type and state instead of a Choice.
                 // CheckUsed reads them through clCustomInput.
-                if (Containers[i] != null && Containers[i].Used == true && (ginputConfiguration[i] == null || ginputConfiguration[i].Type == InputDevices.CUSTOMINPUT || ginputConfiguration[i].Type == InputDevices.NONE)) {
+                if (Containers[i] != null && Containers[i].Used == true && (ginputConfiguration[i] == null || !ginputConfiguration[i].Used || ginputConfiguration[i].Type == InputDevices.CUSTOMINPUT || ginputConfiguration[i].Type == InputDevices.NONE)) {
                     inputConfig.PinNumber = i + 1;
                     inputConfig.ciEdge = Containers[i].Edge;
                     inputConfig.ciSignalLevel = Containers[i].Value;

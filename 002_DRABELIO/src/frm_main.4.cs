@@ -21,17 +21,19 @@ namespace DRABELIO
             DRABELIO_Tasks mTask = (DRABELIO_Tasks)((TreeView)sender).GetNodeAt(e.Location);
             if (mTask == null)
                 return;
-            // Hit area is the rightmost 200 pixels of the tree at the height of the clicked row.
-            // For a tree with Left 10 and Width 600, x runs from 410 to 610.
-            Rectangle tbComment_Area = new Rectangle(((TreeView)sender).Bounds.Left + ((TreeView)sender).Bounds.Width - 200,mTask.Bounds.Top,200,mTask.Bounds.Height);
+            // Hit area is the rightmost 200 pixels of the tree at the height of the clicked row, in
+            // the tree's own coordinates, as e is. For a tree with Width 600, x runs from 400 to
+            // 600; the editor, a sibling of the tree, is placed that far from the tree's Left.
+            Rectangle tbComment_Area = new Rectangle(((TreeView)sender).Bounds.Width - 200,mTask.Bounds.Top,200,mTask.Bounds.Height);
 
             if (tbComment_Area.Contains(new Point(e.X, e.Y)))
             {
-                tbComment.Location = new Point(((TreeView)sender).Margin.Left + tbComment_Area.Left, tbComment_Area.Top + 2 + ((TreeView)sender).Margin.Top);
+                tbComment.Location = new Point(((TreeView)sender).Left + ((TreeView)sender).Margin.Left + tbComment_Area.Left, tbComment_Area.Top + 2 + ((TreeView)sender).Margin.Top);
                 // Width is 200 less the right margin and 2 pixels, so the editor fits inside the
                 // strip.
                 tbComment.Size = new Size(200 - ((TreeView)sender).Margin.Right - 2, tbComment_Area.Height - ((TreeView)sender).Margin.Bottom);
                 tbComment.Text = mTask.Comment;
+                tbComment.Tag = mTask;
                 // Brought to the front so it draws over the tree row, then focused so typing goes
                 // straight into it.
                 tbComment.BringToFront();
@@ -279,7 +281,7 @@ namespace DRABELIO
                             {
                                 if (frmform.Containers[i].Used)
                                 {
-                                    if (goutputConfiguration[i] == null ||
+                                    if (goutputConfiguration[i] == null || !goutputConfiguration[i].Used ||
                                         goutputConfiguration[i].Type == OutputDevices.LED)
                                     {
                                         OutputPinConfiguration outPin = new OutputPinConfiguration();
@@ -318,7 +320,7 @@ namespace DRABELIO
                             {
                                 if (frmform.Containers[i].Used)
                                 {
-                                    if (goutputConfiguration[i] == null ||
+                                    if (goutputConfiguration[i] == null || !goutputConfiguration[i].Used ||
                                         goutputConfiguration[i].Type == OutputDevices.CUSTOMOUTPUT)
                                     {
                                         OutputPinConfiguration outPin = new OutputPinConfiguration();
@@ -360,7 +362,7 @@ namespace DRABELIO
                             {
                                 if (frmform.choBox[i].Checked)
                                 {
-                                    if (goutputConfiguration[i] == null ||
+                                    if (goutputConfiguration[i] == null || !goutputConfiguration[i].Used ||
                                         goutputConfiguration[i].Type == OutputDevices.SERBO)
                                     {
                                         OutputPinConfiguration outPin = new OutputPinConfiguration();
@@ -425,7 +427,7 @@ namespace DRABELIO
                             {
                                 if (frmform.Containers[i].Used)
                                 {
-                                    if (goutputConfiguration[i] == null ||
+                                    if (goutputConfiguration[i] == null || !goutputConfiguration[i].Used ||
                                         goutputConfiguration[i].Type == OutputDevices.BUZZER)
                                     {
                                         OutputPinConfiguration outPin = new OutputPinConfiguration();
@@ -536,16 +538,15 @@ namespace DRABELIO
             }
         }
         /// <summary>
-        /// Mouse-down on the tree commits an open comment editor. The row is found again by
-        /// position, so the text goes to whichever row lies under the editor's top-left corner plus
-        /// one pixel.
+        /// Mouse-down on the tree commits an open comment editor. The text goes to the row the
+        /// editor was opened on, kept in its Tag, wherever that row has moved since.
         /// </summary>
         private void tvProgramMouseDown(object sender, MouseEventArgs e)
         {
             if (tbComment.Visible == true)
             {
                 TreeView tv = (TreeView)sender;
-                DRABELIO_Tasks mTask = (DRABELIO_Tasks)tv.GetNodeAt(new Point(tbComment.Bounds.Left + 1, tbComment.Bounds.Top + 1));
+                DRABELIO_Tasks mTask = (DRABELIO_Tasks)tbComment.Tag;
 
                 mTask.Comment = tbComment.Text.ToString();
                 // Hidden after saving, so the next mouse-down does not write the comment again.

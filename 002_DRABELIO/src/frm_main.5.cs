@@ -29,10 +29,12 @@ namespace DRABELIO
 				return;
 			}
 
-			// Nothing may be inserted at the program end marker.
-			if(TargetNode.Type==Devices.PROGRAMEND)
+			// Nothing may be inserted at the program end marker. A dragged tree node has no palette
+			// button and, as on any other node, is let go without a word.
+			if(TargetNode.Type==Devices.PROGRAMEND && ddSender != null)
 			{
 				MessageBox.Show("You cannot insert " + ddSender.Text + " to 'PROGRAMEND' !!!! "+ "\r\n ");
+				ddSender = null;
 				return;
 			}
 
@@ -682,6 +684,9 @@ namespace DRABELIO
 					}
 				}
 				str = PrintRecursive(tn, no, label);
+				// A label found below is kept, not overwritten by the next sibling's search.
+				if (str != "")
+					return str;
 			}
 			return str;
 		}
@@ -709,7 +714,9 @@ namespace DRABELIO
 
 				}
 				str = PrintRecursive(n, no, label);
-				return str;
+				// The later top-level nodes are searched too, until a label is found.
+				if (str != "")
+					return str;
 			}
 			return str;
 		}

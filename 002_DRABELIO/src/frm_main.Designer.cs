@@ -1347,6 +1347,7 @@ namespace DRABELIO
         private bool programSaved;
         private bool bForceExpand;
         private bool compiled;
+        private System.Diagnostics.Process makeProcess;
         private InputPinConfiguration[] ginputConfiguration = new InputPinConfiguration[8];
         private OutputPinConfiguration[] goutputConfiguration = new OutputPinConfiguration[8];
         private System.IO.Ports.SerialPort serialPort;

@@ -22,7 +22,8 @@ namespace DRABELIO
             sp.ShowDialog();
             if (!sp.modelName.StartsWith("DRABELIO"))
             {
-                Application.Exit();
+                // No message loop runs yet for Application.Exit to end, so the process ends here.
+                Environment.Exit(0);
             }
             InitializeComponent();
 
@@ -300,6 +301,12 @@ namespace DRABELIO
                             }
                             catch
                             {
+                                // The tree was cleared before loading, so it starts again as a
+                                // new program.
+                                MessageBox.Show("Open file error");
+                                tvProgram.Nodes.Add(new clProgramStart());
+                                tvProgram.Nodes.Add(new clProgramEnd());
+                                ArrangeNodeNo(tvProgram, -1, 1, false);
                             }
                         }
                         if (openFileDialog1.FilterIndex == 2)
@@ -503,15 +510,15 @@ namespace DRABELIO
                         }
                         saveFolder = Path.GetDirectoryName(sfd.FileName);
                         LoadAndSave.saveTree(tvProgram, saveFolder + "\\" + saveName + ".prj");
+                        toolStripStatus_image.Image = Properties.Resources.SavedStatus;
+                        toolStripStatus_image.ToolTipText = "Saved";
+                        programSaved = true;
                     }
                 }
                 finally
                 {
                     sfd.Dispose();
                 }
-                toolStripStatus_image.Image = Properties.Resources.SavedStatus;
-                toolStripStatus_image.ToolTipText = "Saved";
-                programSaved = true;
             }
 
         }

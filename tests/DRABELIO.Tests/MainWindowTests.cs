@@ -310,6 +310,15 @@ namespace DRABELIO.Tests
             Raise(Tree, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
             Assert.Equal("wait", ((DRABELIO_Tasks)delay).Comment);
             Assert.False(comment.Visible);
+
+            // Opened on the last row, which moves up when the block above it goes.
+            Raise(Tree, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, Tree.Width - 50, Middle(Tree.Nodes[1], 0).Y, 0));
+            comment.Text = "done";
+            Tree.SelectedNode = delay;
+            WhenBox("Yes");
+            Menu("deleteToolStripMenuItem");
+            Raise(Tree, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+            Assert.Equal("done", ((DRABELIO_Tasks)Tree.Nodes[1]).Comment);
         }
 
         [Fact]
@@ -423,6 +432,13 @@ namespace DRABELIO.Tests
             Assert.IsType<clLED>(Start.Nodes[0]);
             Assert.Equal("DRABELIO v2.0 [ robot.prj ]", main.Text);
             Assert.Equal(code, Code);
+
+            // A Save whose file dialog is cancelled writes nothing and leaves the change unsaved.
+            DropFilled("btn_led", Start);
+            When<frm_savingOptions>(f => Click(f, "btn_ok"));
+            WhenBox("Cancel");
+            Menu("saveProgramSToolStripMenuItem");
+            Assert.False(Get<bool>("programSaved"));
         }
 
         [Fact]
@@ -453,6 +469,22 @@ namespace DRABELIO.Tests
                 Assert.Contains(record[3], new byte[] { 0, 1 });
                 Assert.Equal(0, record.Sum(b => b) % 256);
             }
+        }
+
+        [Fact]
+        public void DownloadOpensOnlyOnceMakeHasBuiltMainHex()
+        {
+            Run("DRABELIO 5");
+            DropFilled("btn_led", Start);
+            When<frm_savingOptions>(f => Click(f, "btn_ok"));
+            WhenBox("Save", Path.Combine(folder, "robot.prj"));
+            Menu("saveAsAToolStripMenuItem");
+            Set("comport", Path.Combine(folder, "port"));
+
+            bool built = false;
+            When<frm_download>(d => { built = File.Exists(Path.Combine(folder, "main.hex")); d.Close(); });
+            Get<ToolStripButton>("toolStripButton5").PerformClick();
+            Assert.True(built);
         }
 
         [Fact]
@@ -540,6 +572,22 @@ namespace DRABELIO.Tests
         }
 
         [Fact]
+        public void ConnectingToAPortThatDoesNotOpenSaysSoEachTime()
+        {
+            Run("DRABELIO 5");
+            Set("comport", Path.Combine(folder, "port"));
+            CheckBox connect = Get<CheckBox>("chckbx_dataRecieve");
+            WhenBox("OK");
+            WhenBox("OK");
+            connect.Checked = true;
+            connect.Checked = false;
+            // The second time the port object is there already, closed.
+            WhenBox("OK");
+            connect.Checked = true;
+            Assert.Empty(answers);
+        }
+
+        [Fact]
         public void ExitAsksToSaveAnUnsavedProgram()
         {
             Run("DRABELIO 5");
@@ -581,6 +629,13 @@ namespace DRABELIO.Tests
             Menu("deleteToolStripMenuItem");
             Assert.Equal(3, ((clGoto)Start.Nodes[1]).goLineNo);
             Assert.Equal(3, jump.goLineNo);
+
+            // Deleting the block both jumps point at takes both jumps with it.
+            Tree.SelectedNode = Start.Nodes[2];
+            WhenBox("Yes");
+            Menu("deleteToolStripMenuItem");
+            Assert.Equal(new[] { "clDelay" }, Start.Nodes.Cast<TreeNode>().Select(n => n.GetType().Name));
+            Assert.DoesNotContain("goto", Code);
         }
 
         [Fact]
@@ -625,6 +680,29 @@ namespace DRABELIO.Tests
             Assert.Empty(Start.Nodes);
             Assert.False(Get<OutputPinConfiguration[]>("goutputConfiguration")[0].Used);
             Assert.False(Get<InputPinConfiguration[]>("ginputConfiguration")[0].Used);
+
+            // The touch block's freed pin is taken by a flame block's edit.
+            When<frm_flame>(d => { d.Containers[1].Used = true; Click(d, "btn_ok"); });
+            Drop("btn_flame", Start);
+            clFlame flame = (clFlame)Start.Nodes[0];
+            When<frm_flame>(d => { d.Containers[0].Used = true; Click(d, "btn_ok"); });
+            Edit(flame);
+            Assert.NotNull(flame.inputPinConfig[0]);
+            Assert.Equal(InputDevices.FLAME, Get<InputPinConfiguration[]>("ginputConfiguration")[0].Type);
+        }
+
+        [Fact]
+        public void NothingIsInsertedAtProgramEnd()
+        {
+            Run("DRABELIO 5");
+            WhenBox("OK");
+            Drop("btn_led", Tree.Nodes[1]);
+            // A dragged tree node has no palette button.
+            Set("ddSender", null);
+            Point p = Tree.PointToScreen(Middle(Tree.Nodes[1], Tree.Nodes[1].Bounds.Left + 5));
+            Raise(Tree, "OnDragDrop", new DragEventArgs(new DataObject(), 0, p.X, p.Y, DragDropEffects.All, DragDropEffects.Move));
+            Assert.Empty(Start.Nodes);
+            Assert.Empty(answers);
         }
     }
 }
