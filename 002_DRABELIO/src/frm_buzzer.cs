@@ -151,8 +151,8 @@ namespace DRABELIO
             }
             if (_ModelName == "DRABELIO 5")
             {
-                trackComboContainer7.Enabled = true;
-                trackComboContainer8.Enabled = true;
+                trackComboContainer7.Enabled = !trackComboContainer7.Text.Contains(" use by ");
+                trackComboContainer8.Enabled = !trackComboContainer8.Text.Contains(" use by ");
             }
         }
 

@@ -270,9 +270,9 @@ namespace DRABELIO
             }
             else if(_ModelName == "DRABELIO 5")
             {
-                radioContainer6.Enabled = true;
-                radioContainer7.Enabled = true;
-                radioContainer8.Enabled = true;
+                radioContainer6.Enabled = !radioContainer6.Text.Contains(" use by ");
+                radioContainer7.Enabled = !radioContainer7.Text.Contains(" use by ");
+                radioContainer8.Enabled = !radioContainer8.Text.Contains(" use by ");
             }
         }
 

@@ -241,8 +241,9 @@ namespace DRABELIO
             }
         }
         /// <summary>
-        /// Load runs after the constructor, so for DRABELIO 5 inputs 6 to 8 are re-enabled even if
-        /// the constructor locked them. Any other ModelName, null included, changes nothing.
+        /// Load runs after the constructor, so for DRABELIO 5 inputs 6 to 8 are enabled unless the
+        /// constructor locked them as used by another device. Any other ModelName, null included,
+        /// changes nothing.
         /// ModelName must be set before the form is shown.
         /// </summary>
         private void frm_custominput_Load(object sender, EventArgs e)
@@ -255,9 +256,9 @@ namespace DRABELIO
             }
             else if (this.ModelName == "DRABELIO 5")
             {
-                this.customInputControl6.Enabled = true;
-                this.customInputControl7.Enabled = true;
-                this.customInputControl8.Enabled = true;
+                this.customInputControl6.Enabled = !this.customInputControl6.Text.Contains(" use by ");
+                this.customInputControl7.Enabled = !this.customInputControl7.Text.Contains(" use by ");
+                this.customInputControl8.Enabled = !this.customInputControl8.Text.Contains(" use by ");
             }
         }
 

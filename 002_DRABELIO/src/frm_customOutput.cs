@@ -190,8 +190,8 @@ namespace DRABELIO
 			}
 			if (ModelName == "DRABELIO 5")
 			{
-				this.radioContainer7.Enabled = true;
-				this.radioContainer8.Enabled = true;
+				this.radioContainer7.Enabled = !this.radioContainer7.Text.Contains(" use by ");
+				this.radioContainer8.Enabled = !this.radioContainer8.Text.Contains(" use by ");
 			}
 		}
 		

@@ -271,8 +271,8 @@ namespace DRABELIO
 
 		private void frm_flame_Load(object sender, EventArgs e)
 		{
-			// Load runs after the constructor, so for "DRABELIO 5" IN6 to IN8 are re-enabled whatever
-			// the constructor decided.
+			// Load runs after the constructor, so for "DRABELIO 5" IN6 to IN8 are enabled unless the
+			// constructor locked them as used by another device.
 			if (_ModelName == "DRABELIO 3")
 			{
 				radioContainer6.Enabled = false;
@@ -281,9 +281,9 @@ namespace DRABELIO
 			}
 			else if (_ModelName == "DRABELIO 5")
 			{
-				radioContainer6.Enabled = true;
-				radioContainer7.Enabled = true;
-				radioContainer8.Enabled = true;
+				radioContainer6.Enabled = !radioContainer6.Text.Contains(" use by ");
+				radioContainer7.Enabled = !radioContainer7.Text.Contains(" use by ");
+				radioContainer8.Enabled = !radioContainer8.Text.Contains(" use by ");
 			}
 		}
 

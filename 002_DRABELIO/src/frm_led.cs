@@ -163,8 +163,8 @@ namespace DRABELIO
 
         private void frm_led_Load(object sender, EventArgs e)
         {
-            // Load runs after the constructor, so these settings replace any Enabled value it gave
-            // OUT7 and OUT8.
+            // Load runs after the constructor. "DRABELIO 3" disables OUT7 and OUT8 whatever it gave
+            // them; "DRABELIO 5" enables them unless it locked them as used by another device.
             if (_ModelName == "DRABELIO 3")
             {
                 radioContainer7.Enabled = false;
@@ -172,8 +172,8 @@ namespace DRABELIO
             }
             else if (_ModelName == "DRABELIO 5")
             {
-                radioContainer7.Enabled = true;
-                radioContainer8.Enabled = true;
+                radioContainer7.Enabled = !radioContainer7.Text.Contains(" use by ");
+                radioContainer8.Enabled = !radioContainer8.Text.Contains(" use by ");
             }
         }
 

@@ -486,9 +486,9 @@ namespace DRABELIO
             }
             else if (_ModelName == "DRABELIO 5")
             {
-                this.radioContainer6.Enabled = true;
-                this.radioContainer7.Enabled = true;
-                this.radioContainer8.Enabled = true;
+                this.radioContainer6.Enabled = !this.radioContainer6.Text.Contains(" use by ");
+                this.radioContainer7.Enabled = !this.radioContainer7.Text.Contains(" use by ");
+                this.radioContainer8.Enabled = !this.radioContainer8.Text.Contains(" use by ");
             }
         }
     }

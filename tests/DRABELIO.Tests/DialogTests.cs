@@ -285,6 +285,11 @@ namespace DRABELIO.Tests
             Assert.False(cds.Containers[1].Enabled);
             Assert.Equal("IN2 use by TOUCH", cds.Containers[1].Text);
             Assert.True(cds.Containers[0].Enabled);
+            // Loading for the larger model keeps the lock on a held IN7.
+            inputs[6] = new InputPinConfiguration { Used = true, PinNumber = 7, Type = InputDevices.TOUCH };
+            frm_cds large = new frm_cds(inputs) { ModelName = "DRABELIO 5" };
+            Invoke(large, "frm_cds_Load");
+            Assert.False(large.Containers[6].Enabled);
             frm_customInput custom = new frm_customInput(inputs);
             Assert.False(custom.Containers[1].Enabled);
             Assert.Equal("IN 2 use by TOUCH", custom.Containers[1].Text);
