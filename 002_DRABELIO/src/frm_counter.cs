@@ -151,7 +151,7 @@ namespace DRABELIO
         private void btn_flame_Click(object sender, EventArgs e)
         {
             frm_flame dialog;
-            if (repeatedTask != null)
+            if (repeatedTask is clFlame)
             {
                 dialog = new frm_flame(inputConfiguration, (clFlame)repeatedTask);
             }
@@ -200,7 +200,7 @@ namespace DRABELIO
         private void btn_mafnetic_Click(object sender, EventArgs e)
         {
             frm_magnetic dialog;
-            if (repeatedTask != null)
+            if (repeatedTask is clMagnetic)
             {
                 dialog = new frm_magnetic(inputConfiguration, (clMagnetic)repeatedTask);
             }
@@ -242,7 +242,7 @@ namespace DRABELIO
         private void btn_tilt_Click(object sender, EventArgs e)
         {
             frm_tilt dialog;
-            if (repeatedTask != null)
+            if (repeatedTask is clTilt)
             {
                 dialog = new frm_tilt(inputConfiguration, (clTilt)repeatedTask);
             }
@@ -284,7 +284,7 @@ namespace DRABELIO
         private void btn_vibration_Click(object sender, EventArgs e)
         {
             frm_vibrator dialog;
-            if (repeatedTask != null)
+            if (repeatedTask is clVibrator)
             {
                 dialog = new frm_vibrator(inputConfiguration, (clVibrator)repeatedTask);
             }
@@ -330,7 +330,7 @@ namespace DRABELIO
         private void btn_romocon_Click(object sender, EventArgs e)
         {
             frm_remoteControl dialog;
-            if (repeatedTask != null)
+            if (repeatedTask is clRemocon)
             {
                 // Editing a remote-control task passes its existing keys and colour to the dialog.
                 // A new clRemocon only receives the keys.
@@ -352,7 +352,7 @@ namespace DRABELIO
         private void btn_touch_Click(object sender, EventArgs e)
         {
             frm_touch dialog;
-            if (repeatedTask != null)
+            if (repeatedTask is clTouch)
             {
                 dialog = new frm_touch(inputConfiguration, (clTouch)repeatedTask);
             }
@@ -395,7 +395,7 @@ namespace DRABELIO
         private void btn_mic_Click(object sender, EventArgs e)
         {
             frm_mic dialog;
-            if (repeatedTask != null)
+            if (repeatedTask is clMic)
             {
                 dialog = new frm_mic(inputConfiguration, (clMic)repeatedTask);
             }
@@ -436,7 +436,7 @@ namespace DRABELIO
         private void btn_ir_Click(object sender, EventArgs e)
         {
             frm_ir dialog;
-            if (repeatedTask != null)
+            if (repeatedTask is clIR)
             {
                 dialog = new frm_ir(inputConfiguration, (clIR)repeatedTask);
             }
@@ -477,7 +477,7 @@ namespace DRABELIO
         private void btn_cds_Click(object sender, EventArgs e)
         {
             frm_cds dialog;
-            if (repeatedTask != null)
+            if (repeatedTask is clCDS)
             {
                 dialog = new frm_cds(inputConfiguration, (clCDS)repeatedTask);
             }
@@ -518,7 +518,7 @@ namespace DRABELIO
         private void btn_customInput_Click(object sender, EventArgs e)
         {
             frm_customInput dialog;
-            if (repeatedTask != null)
+            if (repeatedTask is clCustomInput)
             {
                 dialog = new frm_customInput(inputConfiguration, (clCustomInput)repeatedTask);
             }

@@ -228,19 +228,19 @@ namespace DRABELIO.Tests
         /// The counter opens a sensor dialog from its own button; a timer of this thread answers
         /// that dialog as soon as it shows.
         /// </summary>
-        static void AnswerNextCds(params int[] pins)
+        static void AnswerNext<T>(params int[] pins) where T : Form
         {
             Timer timer = new Timer { Interval = 1 };
             timer.Tick += delegate
             {
                 foreach (Form open in Application.OpenForms)
                 {
-                    frm_cds dialog = open as frm_cds;
+                    T dialog = open as T;
                     if (dialog != null && !dialog.InvokeRequired)
                     {
                         timer.Dispose();
                         for (int i = 0; i < 8; i++)
-                            dialog.Containers[i].Used = Array.IndexOf(pins, i + 1) >= 0;
+                            Field<RadioContainer[]>(dialog, "Containers")[i].Used = Array.IndexOf(pins, i + 1) >= 0;
                         PressOk(dialog);
                         return;
                     }
@@ -255,7 +255,7 @@ namespace DRABELIO.Tests
             frm_counter add = new frm_counter(new InputPinConfiguration[8]);
             Field<TextBox>(add, "txt_countNumber").Text = "5";
             Field<TextBox>(add, "txt_delaytime").Text = "200";
-            AnswerNextCds(1, 2);
+            AnswerNext<frm_cds>(1, 2);
             Invoke(add, "btn_cds_Click");
             PressOk(add);
             AssertOk(add, "Counter : [200ms, 5Time(s)] : [CDS : [IN1]=[Light] && [IN2]=[Light]]",
@@ -270,10 +270,21 @@ namespace DRABELIO.Tests
                 "if(counter(3, 200, cds(1, 950, LIGHT)) ==  TRUE && cds(2, 950, LIGHT) == TRUE){ \r\n");
 
             frm_counter again = new frm_counter(add.inputConfiguration, task);
-            AnswerNextCds(2);
+            AnswerNext<frm_cds>(2);
             Invoke(again, "btn_cds_Click");
             PressOk(again);
             Assert.Equal("if(counter(5, 200, cds(2, 950, LIGHT)) ==  TRUE){ \r\n", again.Code);
+
+            // A sensor of another kind chosen after the first one takes its place.
+            frm_counter other = new frm_counter(new InputPinConfiguration[8]);
+            Field<TextBox>(other, "txt_countNumber").Text = "5";
+            Field<TextBox>(other, "txt_delaytime").Text = "200";
+            AnswerNext<frm_cds>(1);
+            Invoke(other, "btn_cds_Click");
+            AnswerNext<frm_flame>(3);
+            Invoke(other, "btn_flame_Click");
+            PressOk(other);
+            Assert.Equal("if(counter(5, 200, flame(3, SENSED)) ==  TRUE){ \r\n", other.Code);
         }
 
         [Fact]
