@@ -53,10 +53,11 @@ namespace DRABELIO
         private void textBox1_TextChanged(object sender, System.EventArgs e)
         {
             // Empty text is skipped so clearing the box raises no prompt; out-of-range values only
-            // warn here, and OK checks them again.
+            // warn here, and OK checks them again. Pasted text that is no int counts as 0.
             if (txt_loopCount.Text != string.Empty)
             {
-                int repeatCount = Convert.ToInt32(txt_loopCount.Text);
+                int repeatCount;
+                int.TryParse(txt_loopCount.Text, out repeatCount);
                 if (99 < repeatCount)
                 {
                     MessageBox.Show("Tne loop count must be less than or equal to 99");
@@ -83,7 +84,8 @@ namespace DRABELIO
         {
             if (rdio_for.Checked == true)
             {
-                loopCount = Convert.ToInt16(txt_loopCount.Text);
+                // An empty box, or text that is no int, counts as 0 and gets the warning below.
+                int.TryParse(txt_loopCount.Text, out loopCount);
                 if (99 < loopCount)
                 {
                     MessageBox.Show("Tne loop count must be less than or equal to 99");

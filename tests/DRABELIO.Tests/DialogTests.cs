@@ -201,6 +201,40 @@ namespace DRABELIO.Tests
             PressOk(forever);
             Assert.Equal("Repeat : [Forever]", forever.Text);
             Assert.Equal(Red, forever.backgroundColor);
+
+            // An empty count, or a pasted number past int's range, warns and keeps the dialog open.
+            frm_repeat empty = new frm_repeat();
+            Field<RadioButton>(empty, "rdio_for").Checked = true;
+            Assert.Equal(new[] { "Tne loop count must be higher than or equal to 1" }, Messages(() => PressOk(empty)));
+            Assert.Equal(DialogResult.None, empty.DialogResult);
+            Assert.Single(Messages(() => Field<TextBox>(empty, "txt_loopCount").Text = "12345678901"));
+        }
+
+        /// <summary>
+        /// Runs the action, closing each message box it shows; gives back their texts.
+        /// </summary>
+        static string[] Messages(Action action)
+        {
+            System.Collections.Generic.List<string> texts = new System.Collections.Generic.List<string>();
+            using (Timer timer = new Timer { Interval = 1 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        if (text != null && open.Visible)
+                        {
+                            texts.Add((string)text.GetValue(open));
+                            open.Close();
+                            return;
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return texts.ToArray();
         }
 
         [Fact]
