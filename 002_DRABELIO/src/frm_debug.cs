@@ -248,9 +248,10 @@ namespace DRABELIO
             }
             else
             {
-                // The message is limited to 32 characters by the text box.
+                // The message is limited to 32 characters by the text box. The code gets it as a C
+                // string literal, with backslashes and double quotes escaped; the caption keeps it.
                 Data = txt_message.Text;
-                Code += "debug(\"" + Data + "\");\r\n";
+                Code += "debug(\"" + Data.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\");\r\n";
             }
             this.Text = "Debug [" + Data + "] ";
             Code += "debug(\"\\r\\n\");\r\n";

@@ -177,6 +177,12 @@ namespace DRABELIO.Tests
             PressOk(add);
             AssertOk(add, "Debug [hello] ", "debug(\"hello\");\r\ndebug(\"\\r\\n\");\r\ndelay(0,0,0,100);\r\n");
 
+            // Quotes and backslashes are escaped in the C string, not in the caption.
+            frm_debug quoted = new frm_debug();
+            Field<TextBox>(quoted, "txt_message").Text = "say \"a\\b\"";
+            PressOk(quoted);
+            AssertOk(quoted, "Debug [say \"a\\b\"] ", "debug(\"say \\\"a\\\\b\\\"\");\r\ndebug(\"\\r\\n\");\r\ndelay(0,0,0,100);\r\n");
+
             frm_debug edit = new frm_debug(new clDebug { DataSource = 0, subDataSource = "INPUT 2" });
             PressOk(edit);
             AssertOk(edit, "Debug [INPUT 2] ", "debug_input(2);\r\ndebug(\"\\r\\n\");\r\ndelay(0,0,0,100);\r\n");
