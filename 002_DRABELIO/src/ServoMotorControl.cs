@@ -160,12 +160,14 @@ namespace DRABELIO
                 // does nothing and raises no event.
                 if (value >= min && value <= max && value != this.value)
                 {
+                    // The field is updated first, so the number box's change event calling back
+                    // into this setter finds no change and raises no second ValueChanged.
+                    this.value = value;
                     // The child controls throw on values outside their own range, so they are set
                     // only after the bounds check. This relies on Min and Max keeping both
                     // controls' ranges equal to the fields.
                     trackBar1.Value = value;
                     numericUpDown1.Value = value;
-                    this.value = value;
                     Invalidate();
                     if (deValueChanged != null)
                         deValueChanged(this, new EventArgs());
@@ -182,7 +184,7 @@ namespace DRABELIO
         /// The max value
         /// </summary>
         [Category("My Propoerties"),
-        DefaultValue(10)]
+        DefaultValue(0)]
         public int Max
         {
             get

@@ -84,7 +84,10 @@ namespace DRABELIO.Tests
             {
                 dialog.choBox[0].Checked = true;
                 dialog.choBox[2].Checked = true;
+                int changes = 0;
+                Field<ServoMotorControl>(dialog, "svc_value").ValueChanged += delegate { changes++; };
                 Field<ServoMotorControl>(dialog, "svc_value").Value = 120;
+                Assert.Equal(1, changes);
                 Field<ServoMotorControl>(dialog, "svc_speed").Value = 3;
                 Field<ServoMotorControl>(dialog, "svc_gain").Value = 7;
                 Invoke(dialog, "btn_ok_Click");
