@@ -177,6 +177,12 @@ namespace DRABELIO.Tests
             PressOk(add);
             AssertOk(add, "Debug [hello] ", "debug(\"hello\");\r\ndebug(\"\\r\\n\");\r\ndelay(0,0,0,100);\r\n");
 
+            // Quotes and backslashes are escaped in the C string, not in the caption.
+            frm_debug quoted = new frm_debug();
+            Field<TextBox>(quoted, "txt_message").Text = "say \"a\\b\"";
+            PressOk(quoted);
+            AssertOk(quoted, "Debug [say \"a\\b\"] ", "debug(\"say \\\"a\\\\b\\\"\");\r\ndebug(\"\\r\\n\");\r\ndelay(0,0,0,100);\r\n");
+
             frm_debug edit = new frm_debug(new clDebug { DataSource = 0, subDataSource = "INPUT 2" });
             PressOk(edit);
             AssertOk(edit, "Debug [INPUT 2] ", "debug_input(2);\r\ndebug(\"\\r\\n\");\r\ndelay(0,0,0,100);\r\n");
@@ -201,6 +207,40 @@ namespace DRABELIO.Tests
             PressOk(forever);
             Assert.Equal("Repeat : [Forever]", forever.Text);
             Assert.Equal(Red, forever.backgroundColor);
+
+            // An empty count, or a pasted number past int's range, warns and keeps the dialog open.
+            frm_repeat empty = new frm_repeat();
+            Field<RadioButton>(empty, "rdio_for").Checked = true;
+            Assert.Equal(new[] { "Tne loop count must be higher than or equal to 1" }, Messages(() => PressOk(empty)));
+            Assert.Equal(DialogResult.None, empty.DialogResult);
+            Assert.Single(Messages(() => Field<TextBox>(empty, "txt_loopCount").Text = "12345678901"));
+        }
+
+        /// <summary>
+        /// Runs the action, closing each message box it shows; gives back their texts.
+        /// </summary>
+        static string[] Messages(Action action)
+        {
+            System.Collections.Generic.List<string> texts = new System.Collections.Generic.List<string>();
+            using (Timer timer = new Timer { Interval = 1 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        if (text != null && open.Visible)
+                        {
+                            texts.Add((string)text.GetValue(open));
+                            open.Close();
+                            return;
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return texts.ToArray();
         }
 
         [Fact]
@@ -228,19 +268,19 @@ namespace DRABELIO.Tests
         /// The counter opens a sensor dialog from its own button; a timer of this thread answers
         /// that dialog as soon as it shows.
         /// </summary>
-        static void AnswerNextCds(params int[] pins)
+        static void AnswerNext<T>(params int[] pins) where T : Form
         {
             Timer timer = new Timer { Interval = 1 };
             timer.Tick += delegate
             {
                 foreach (Form open in Application.OpenForms)
                 {
-                    frm_cds dialog = open as frm_cds;
+                    T dialog = open as T;
                     if (dialog != null && !dialog.InvokeRequired)
                     {
                         timer.Dispose();
                         for (int i = 0; i < 8; i++)
-                            dialog.Containers[i].Used = Array.IndexOf(pins, i + 1) >= 0;
+                            Field<RadioContainer[]>(dialog, "Containers")[i].Used = Array.IndexOf(pins, i + 1) >= 0;
                         PressOk(dialog);
                         return;
                     }
@@ -255,7 +295,7 @@ namespace DRABELIO.Tests
             frm_counter add = new frm_counter(new InputPinConfiguration[8]);
             Field<TextBox>(add, "txt_countNumber").Text = "5";
             Field<TextBox>(add, "txt_delaytime").Text = "200";
-            AnswerNextCds(1, 2);
+            AnswerNext<frm_cds>(1, 2);
             Invoke(add, "btn_cds_Click");
             PressOk(add);
             AssertOk(add, "Counter : [200ms, 5Time(s)] : [CDS : [IN1]=[Light] && [IN2]=[Light]]",
@@ -270,10 +310,21 @@ namespace DRABELIO.Tests
                 "if(counter(3, 200, cds(1, 950, LIGHT)) ==  TRUE && cds(2, 950, LIGHT) == TRUE){ \r\n");
 
             frm_counter again = new frm_counter(add.inputConfiguration, task);
-            AnswerNextCds(2);
+            AnswerNext<frm_cds>(2);
             Invoke(again, "btn_cds_Click");
             PressOk(again);
             Assert.Equal("if(counter(5, 200, cds(2, 950, LIGHT)) ==  TRUE){ \r\n", again.Code);
+
+            // A sensor of another kind chosen after the first one takes its place.
+            frm_counter other = new frm_counter(new InputPinConfiguration[8]);
+            Field<TextBox>(other, "txt_countNumber").Text = "5";
+            Field<TextBox>(other, "txt_delaytime").Text = "200";
+            AnswerNext<frm_cds>(1);
+            Invoke(other, "btn_cds_Click");
+            AnswerNext<frm_flame>(3);
+            Invoke(other, "btn_flame_Click");
+            PressOk(other);
+            Assert.Equal("if(counter(5, 200, flame(3, SENSED)) ==  TRUE){ \r\n", other.Code);
         }
 
         [Fact]
@@ -285,6 +336,11 @@ namespace DRABELIO.Tests
             Assert.False(cds.Containers[1].Enabled);
             Assert.Equal("IN2 use by TOUCH", cds.Containers[1].Text);
             Assert.True(cds.Containers[0].Enabled);
+            // Loading for the larger model keeps the lock on a held IN7.
+            inputs[6] = new InputPinConfiguration { Used = true, PinNumber = 7, Type = InputDevices.TOUCH };
+            frm_cds large = new frm_cds(inputs) { ModelName = "DRABELIO 5" };
+            Invoke(large, "frm_cds_Load");
+            Assert.False(large.Containers[6].Enabled);
             frm_customInput custom = new frm_customInput(inputs);
             Assert.False(custom.Containers[1].Enabled);
             Assert.Equal("IN 2 use by TOUCH", custom.Containers[1].Text);
