@@ -169,7 +169,7 @@ namespace DRABELIO
                     {
                         // A pin is only claimed if it is free or already holds this sensor type. A
                         // selection on a pin held by another type is dropped without notice.
-                        if (inputConfiguration[i] == null || inputConfiguration[i].Type == InputDevices.FLAME)
+                        if (inputConfiguration[i] == null || !inputConfiguration[i].Used || inputConfiguration[i].Type == InputDevices.FLAME)
                         {
                             InputPinConfiguration pin = new InputPinConfiguration();
                             pin.Choice = dialog.Containers[i].Choice;
@@ -216,7 +216,7 @@ namespace DRABELIO
                 {
                     if (dialog.Containers[i].Used)
                     {
-                        if (inputConfiguration[i] == null || inputConfiguration[i].Type == InputDevices.MAGNETIC)
+                        if (inputConfiguration[i] == null || !inputConfiguration[i].Used || inputConfiguration[i].Type == InputDevices.MAGNETIC)
                         {
                             InputPinConfiguration pin = new InputPinConfiguration();
                             pin.Choice = dialog.Containers[i].Choice;
@@ -258,7 +258,7 @@ namespace DRABELIO
                 {
                     if (dialog.Containers[i].Used)
                     {
-                        if (inputConfiguration[i] == null || inputConfiguration[i].Type == InputDevices.TILT)
+                        if (inputConfiguration[i] == null || !inputConfiguration[i].Used || inputConfiguration[i].Type == InputDevices.TILT)
                         {
                             InputPinConfiguration pin = new InputPinConfiguration();
                             pin.Choice = dialog.Containers[i].Choice;
@@ -300,7 +300,7 @@ namespace DRABELIO
                 {
                     if (dialog.Containers[i].Used)
                     {
-                        if (inputConfiguration[i] == null || inputConfiguration[i].Type == InputDevices.VIBRATOR)
+                        if (inputConfiguration[i] == null || !inputConfiguration[i].Used || inputConfiguration[i].Type == InputDevices.VIBRATOR)
                         {
                             InputPinConfiguration pin = new InputPinConfiguration();
                             pin.Choice = dialog.Containers[i].Choice;
@@ -368,7 +368,7 @@ namespace DRABELIO
                 {
                     if (dialog.Containers[i].Used)
                     {
-                        if (inputConfiguration[i] == null || inputConfiguration[i].Type == InputDevices.TOUCH)
+                        if (inputConfiguration[i] == null || !inputConfiguration[i].Used || inputConfiguration[i].Type == InputDevices.TOUCH)
                         {
                             InputPinConfiguration pin = new InputPinConfiguration();
                             pin.Choice = dialog.Containers[i].Choice;
@@ -411,7 +411,7 @@ namespace DRABELIO
                 {
                     if (dialog.Containers[i].Used)
                     {
-                        if (inputConfiguration[i] == null || inputConfiguration[i].Type == InputDevices.MIC)
+                        if (inputConfiguration[i] == null || !inputConfiguration[i].Used || inputConfiguration[i].Type == InputDevices.MIC)
                         {
                             InputPinConfiguration pin = new InputPinConfiguration();
                             pin.Choice = dialog.Containers[i].Choice;
@@ -452,7 +452,7 @@ namespace DRABELIO
                 {
                     if (dialog.Containers[i].Used)
                     {
-                        if (inputConfiguration[i] == null || inputConfiguration[i].Type == InputDevices.IR)
+                        if (inputConfiguration[i] == null || !inputConfiguration[i].Used || inputConfiguration[i].Type == InputDevices.IR)
                         {
                             InputPinConfiguration pin = new InputPinConfiguration();
                             pin.Choice = dialog.Containers[i].Choice;
@@ -493,7 +493,7 @@ namespace DRABELIO
                 {
                     if (dialog.Containers[i].Used)
                     {
-                        if (inputConfiguration[i] == null || inputConfiguration[i].Type == InputDevices.CDS)
+                        if (inputConfiguration[i] == null || !inputConfiguration[i].Used || inputConfiguration[i].Type == InputDevices.CDS)
                         {
                             InputPinConfiguration pin = new InputPinConfiguration();
                             pin.Choice = dialog.Containers[i].Choice;
@@ -534,7 +534,7 @@ namespace DRABELIO
                 {
                     if (dialog.Containers[i].Used)
                     {
-                        if (inputConfiguration[i] == null || inputConfiguration[i].Type == InputDevices.CUSTOMINPUT)
+                        if (inputConfiguration[i] == null || !inputConfiguration[i].Used || inputConfiguration[i].Type == InputDevices.CUSTOMINPUT)
                         {
                             InputPinConfiguration pin = new InputPinConfiguration();
                             // Custom inputs carry edge, level, type and state instead of Choice.

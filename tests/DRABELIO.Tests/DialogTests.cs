@@ -325,6 +325,13 @@ namespace DRABELIO.Tests
             Invoke(other, "btn_flame_Click");
             PressOk(other);
             Assert.Equal("if(counter(5, 200, flame(3, SENSED)) ==  TRUE){ \r\n", other.Code);
+
+            // A pin that a block of another kind has freed is taken.
+            InputPinConfiguration[] freed = { new InputPinConfiguration { PinNumber = 1, Type = InputDevices.TOUCH }, null, null, null, null, null, null, null };
+            frm_counter reuse = new frm_counter(freed);
+            AnswerNext<frm_cds>(1);
+            Invoke(reuse, "btn_cds_Click");
+            Assert.Equal(InputDevices.CDS, reuse.inputConfiguration[0].Type);
         }
 
         [Fact]
