@@ -60,7 +60,9 @@ namespace DRABELIO
             else
             {
                 Data = txt_message.Text;
-                Code += "lcd(\"" + Data + "\");\r\n";
+                // As for debug(), the code gets the text as a C string literal, with backslashes
+                // and double quotes escaped; the caption keeps it as typed.
+                Code += "lcd(\"" + Data.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\");\r\n";
             }
             this.Text = "LCD [" + Data + "] ";
             this.Close();

@@ -124,7 +124,7 @@ namespace DRABELIO.Tests
             using (frm_LCD text = new frm_LCD())
             {
                 Field<ComboBox>(input, "cmbo_inputs").SelectedIndex = 2;
-                Field<TextBox>(text, "txt_message").Text = "hello";
+                Field<TextBox>(text, "txt_message").Text = "say \"hi\"";
                 Invoke(input, "btn_ok_Click");
                 Invoke(text, "btn_ok_Click");
 
@@ -132,8 +132,8 @@ namespace DRABELIO.Tests
                 Assert.Equal("INPUT 3", input.Data);
                 Assert.Equal("lcd_input(3);\r\n", input.Code);
                 Assert.Equal(1, text.radioSelected);
-                Assert.Equal("lcd(\"hello\");\r\n", text.Code);
-                Assert.Equal("LCD [hello] ", text.Text);
+                Assert.Equal("lcd(\"say \\\"hi\\\"\");\r\n", text.Code);
+                Assert.Equal("LCD [say \"hi\"] ", text.Text);
             }
         }
 
