@@ -16,6 +16,7 @@ namespace DRABELIO
 		private System.Windows.Forms.ProgressBar WritePBbar;
 		private System.Windows.Forms.Button btn_stop;
 		private System.Windows.Forms.Timer StartTimer;
+		private System.Windows.Forms.Timer TimeOutTimer;
 		private System.Windows.Forms.Label lbl_msg;
 		private System.Windows.Forms.PictureBox pictureBox1;
 
@@ -66,8 +67,8 @@ namespace DRABELIO
         }
 
         /// <summary>
-        /// Exceptions are swallowed, so after a failure rBuf still holds whatever the caller passed
-        /// in.
+        /// A timeout or a failed write or read shows ErrorMsg and sets TimeOutOK, so the caller
+        /// stops instead of testing rBuf, which still holds whatever it passed in.
         /// </summary>
         void SendReceiveArrayComm(System.IO.Ports.SerialPort com, byte[] bytebuf, int BuffLength, ref byte[] rBuf, string ErrorMsg)
 		{
@@ -76,10 +77,12 @@ namespace DRABELIO
 				com.Write(bytebuf, 0, BuffLength);
 				System.Threading.Thread.Sleep(100);
 				TimeOutOK = false;
+				TimeOutTimer.Stop();
+				TimeOutTimer.Start();
 				while (true)
 				{
 					// DoEvents lets the timers and the Cancel button run while polling. The wait
-					// ends only when bytes arrive or TimeOutOK becomes true.
+					// ends only when bytes arrive or TimeOutTimer sets TimeOutOK.
 					Application.DoEvents();
 					if (com.BytesToRead <= 0)
 					{
@@ -101,12 +104,14 @@ namespace DRABELIO
 			}
 			catch
 			{
+				TimeOutOK = true;
+				Microsoft.VisualBasic.Interaction.MsgBox(ErrorMsg, Microsoft.VisualBasic.MsgBoxStyle.Critical, ReadStringResource("msg_Error"));
 			}
 		}
 
 		/// <summary>
-		/// Returns an empty string when the write or read throws, or when the wait ends without
-		/// data.
+		/// Returns an empty string when the write or read throws, or, after showing ErrorMsg, when
+		/// the wait ends without data.
 		/// </summary>
 		string SendReceiveComm(System.IO.Ports.SerialPort com, byte[] bytebuf, int BuffLength, string ErrorMsg)
 		{
@@ -116,6 +121,8 @@ namespace DRABELIO
 				com.Write(bytebuf, 0, BuffLength);
 				System.Threading.Thread.Sleep(100);
 				TimeOutOK = false;
+				TimeOutTimer.Stop();
+				TimeOutTimer.Start();
 				while (true)
 				{
 					Application.DoEvents();
@@ -132,6 +139,10 @@ namespace DRABELIO
 					com.Read(b1, 0, b1.Length);
 
 					rstr = System.Text.Encoding.ASCII.GetString(b1);
+				}
+				else
+				{
+					Microsoft.VisualBasic.Interaction.MsgBox(ErrorMsg, Microsoft.VisualBasic.MsgBoxStyle.Critical, ReadStringResource("msg_Error"));
 				}
 			}
 			catch
@@ -191,6 +202,8 @@ namespace DRABELIO
 					System.Threading.Thread.Sleep(100);
 
 					TimeOutOK = false;
+					TimeOutTimer.Stop();
+					TimeOutTimer.Start();
 					while (true)
 					{
 						Application.DoEvents();
@@ -233,6 +246,8 @@ namespace DRABELIO
 				com.Write(sendbytebuf, 0, sendbytebuf.Length);
 				System.Threading.Thread.Sleep(100);
 				TimeOutOK = false;
+				TimeOutTimer.Stop();
+				TimeOutTimer.Start();
 				while (true)
 				{
 					Application.DoEvents();
@@ -784,6 +799,7 @@ namespace DRABELIO
 			this.WritePBbar = new System.Windows.Forms.ProgressBar();
 			this.btn_stop = new System.Windows.Forms.Button();
 			this.StartTimer = new System.Windows.Forms.Timer(this.components);
+			this.TimeOutTimer = new System.Windows.Forms.Timer(this.components);
 			this.lbl_msg = new System.Windows.Forms.Label();
 			this.pictureBox1 = new System.Windows.Forms.PictureBox();
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
@@ -810,6 +826,11 @@ namespace DRABELIO
 			// 
 			this.StartTimer.Interval = 1000;
 			this.StartTimer.Tick += new System.EventHandler(this.StartTimer_Tick);
+			// 
+			// TimeOutTimer
+			// 
+			this.TimeOutTimer.Interval = 5000;
+			this.TimeOutTimer.Tick += new System.EventHandler(this.TimeOutTimer_Tick);
 			// 
 			// lbl_msg
 			// 
@@ -853,6 +874,13 @@ namespace DRABELIO
         private void CloseForm_Tick(object obj, EventArgs handler)
         {
             this.Close();
+        }
+
+        private void TimeOutTimer_Tick(object sender, EventArgs e)
+        {
+            // Each wait for the board restarts the timer, so this ends a wait of 5 seconds.
+            TimeOutTimer.Enabled = false;
+            TimeOutOK = true;
         }
     }
 

@@ -66,6 +66,31 @@ namespace DRABELIO.Tests
         }
 
         [Fact]
+        public void BoardThatStopsAnsweringEndsTheDownloadWithTheTimeoutMessage()
+        {
+            string dir = NewFolder();
+            File.WriteAllLines(Path.Combine(dir, "main.hex"), new[] { ":0100000041BE", ":00000001FF" });
+            string port = Path.Combine(dir, "port");
+            // A board that answers the first '#' with '?' and then nothing more.
+            Process board = Process.Start("socat", "PTY,link=" + port + ",rawer,wait-slave \"SYSTEM:head -c1 >/dev/null; printf '?'; cat >/dev/null\"");
+            try
+            {
+                while (!File.Exists(port) && !board.HasExited)
+                {
+                    System.Threading.Thread.Sleep(50);
+                }
+                List<string> dialogs = Download(port, Path.Combine(dir, "main.hex"), out string message);
+
+                System.Resources.ResourceManager strings = new System.Resources.ResourceManager("DRABELIO.Properties.Resources", typeof(frm_download).Assembly);
+                Assert.Equal(new[] { strings.GetString("msg_Error") + ": " + strings.GetString("commerror_timeout") + "\r\n" + strings.GetString("commerror_checkcable") }, dialogs);
+            }
+            finally
+            {
+                if (!board.HasExited) board.Kill();
+            }
+        }
+
+        [Fact]
         public void BadHexFileShowsItsErrorAndSendsNothing()
         {
             string dir = NewFolder();
