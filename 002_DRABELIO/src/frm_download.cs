@@ -332,8 +332,10 @@ namespace DRABELIO
 								break;
 							}
 
+							// Val reads four hex digits as a signed 16-bit number, so 8000 and up
+							// would be negative without the mask.
 							hstr = "&H" + Microsoft.VisualBasic.Strings.Mid(cline, 4, 4);
-							int dataAddress = (int)Math.Round(Microsoft.VisualBasic.Conversion.Val(hstr));
+							int dataAddress = (int)Math.Round(Microsoft.VisualBasic.Conversion.Val(hstr)) & 0xFFFF;
 
 							hstr = "&H" + Microsoft.VisualBasic.Strings.Mid(cline, 8, 2);
                             

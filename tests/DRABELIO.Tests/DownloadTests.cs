@@ -19,15 +19,20 @@ namespace DRABELIO.Tests
         public void DownloadSendsTheBytesOfMainHexToTheBoard()
         {
             string dir = NewFolder();
-            // 400 bytes go out as one frame of the board's 256-byte block and a last frame of 144.
-            byte[] program = new byte[400];
+            // 400 bytes at 0 and 16 at 0x8000, the upper half of the 16-bit address range: the
+            // gap goes out as zeros, in 128 frames of the board's 256-byte block and a last of 16.
+            byte[] program = new byte[0x8010];
             List<string> lines = new List<string>();
             for (int i = 0; i < program.Length; i++)
             {
-                program[i] = (byte)(i * 7 + 1);
+                program[i] = i < 400 || i >= 0x8000 ? (byte)(i * 7 + 1) : (byte)0;
             }
             for (int address = 0; address < program.Length; address += 16)
             {
+                if (address >= 400 && address < 0x8000)
+                {
+                    continue;
+                }
                 byte[] record = new byte[21];
                 record[0] = 16;
                 record[1] = (byte)(address >> 8);
