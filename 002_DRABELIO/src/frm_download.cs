@@ -232,6 +232,11 @@ namespace DRABELIO
 						this.WritePBbar.Value = (int)i;
 					}
 				}
+				// A chunk that failed ends the transfer, so the last chunk is not sent after it.
+				if (SendHexCodeError)
+				{
+					return;
+				}
 
 				sendbytebuf = new byte[n + 3 + 1];
 				sendbytebuf[0] = (byte)66;
@@ -256,8 +261,8 @@ namespace DRABELIO
 						if (TimeOutOK) { break; }
 						continue;
 					}
-					byte[] rbuf2 = new byte[com.BytesToRead + 1];
-					com.Read(rbuf2, 0, rbuf2.Length);
+					rbuf = new byte[com.BytesToRead + 1];
+					com.Read(rbuf, 0, rbuf.Length);
 					break;
 				}
 
@@ -273,14 +278,15 @@ namespace DRABELIO
 
 					Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 				}
-
-                SendHexCodeError = true;
-                throw new System.Exception("ProjectData.CreateProjectError");
+				else if (rbuf[0] != 13)
+				{
+					SendHexCodeError = true;
+					throw new System.Exception("ProjectData.CreateProjectError");
+				}
 			}
 			catch
 			{
-
-
+				SendHexCodeError = true;
 			}
 		}
 
