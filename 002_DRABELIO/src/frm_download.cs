@@ -316,8 +316,8 @@ namespace DRABELIO
 							break;
 						}
 						// Lines shorter than the 11-character minimum record are skipped without
-						// error.
-						if (cline.Length >= 11)
+						// error, and the end of the file ends the loop.
+						if (cline != null && cline.Length >= 11)
 						{
 							if (string.Compare(cline.Substring(0, 1), ":", false) != 0)
 							{
@@ -394,15 +394,15 @@ namespace DRABELIO
 								break;
 							}
 
-							// When a record ends beyond hexCodeCount, hexCode is enlarged and
-							// hexCodeCount becomes that last address + 1. CopyArray keeps the
+							// When a record ends at or beyond hexCodeCount, hexCode is enlarged
+							// and hexCodeCount becomes that last address + 1. CopyArray keeps the
 							// earlier bytes, gaps stay zero, and a later record for the same
 							// address overwrites. For example, a 16-byte record at 0x0100 makes
 							// the count 272.
 							int hexcodeChkCnt = dataAddress + dataSize - 1;
 
 							// check buffer count and redim buffer value
-							if (hexcodeChkCnt > this.hexCodeCount)
+							if (hexcodeChkCnt >= this.hexCodeCount)
 							{
 								this.hexCode = (byte[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(this.hexCode, new byte[hexcodeChkCnt + 1]);
 								this.hexCodeCount = hexcodeChkCnt + 1;
