@@ -595,7 +595,7 @@ namespace DRABELIO
 						frm_DlErr.ShowDialog();
 
 						if (serialPort.IsOpen) serialPort.Close();
-
+						return;
 					}
 					if (TimeOutOK)
 					{
