@@ -16,6 +16,7 @@ namespace DRABELIO
 		private System.Windows.Forms.ProgressBar WritePBbar;
 		private System.Windows.Forms.Button btn_stop;
 		private System.Windows.Forms.Timer StartTimer;
+		private System.Windows.Forms.Timer TimeOutTimer;
 		private System.Windows.Forms.Label lbl_msg;
 		private System.Windows.Forms.PictureBox pictureBox1;
 
@@ -66,8 +67,8 @@ namespace DRABELIO
         }
 
         /// <summary>
-        /// Exceptions are swallowed, so after a failure rBuf still holds whatever the caller passed
-        /// in.
+        /// A timeout or a failed write or read shows ErrorMsg and sets TimeOutOK, so the caller
+        /// stops instead of testing rBuf, which still holds whatever it passed in.
         /// </summary>
         void SendReceiveArrayComm(System.IO.Ports.SerialPort com, byte[] bytebuf, int BuffLength, ref byte[] rBuf, string ErrorMsg)
 		{
@@ -76,10 +77,12 @@ namespace DRABELIO
 				com.Write(bytebuf, 0, BuffLength);
 				System.Threading.Thread.Sleep(100);
 				TimeOutOK = false;
+				TimeOutTimer.Stop();
+				TimeOutTimer.Start();
 				while (true)
 				{
 					// DoEvents lets the timers and the Cancel button run while polling. The wait
-					// ends only when bytes arrive or TimeOutOK becomes true.
+					// ends only when bytes arrive or TimeOutTimer sets TimeOutOK.
 					Application.DoEvents();
 					if (com.BytesToRead <= 0)
 					{
@@ -101,12 +104,14 @@ namespace DRABELIO
 			}
 			catch
 			{
+				TimeOutOK = true;
+				Microsoft.VisualBasic.Interaction.MsgBox(ErrorMsg, Microsoft.VisualBasic.MsgBoxStyle.Critical, ReadStringResource("msg_Error"));
 			}
 		}
 
 		/// <summary>
-		/// Returns an empty string when the write or read throws, or when the wait ends without
-		/// data.
+		/// Returns an empty string when the write or read throws, or, after showing ErrorMsg, when
+		/// the wait ends without data.
 		/// </summary>
 		string SendReceiveComm(System.IO.Ports.SerialPort com, byte[] bytebuf, int BuffLength, string ErrorMsg)
 		{
@@ -116,6 +121,8 @@ namespace DRABELIO
 				com.Write(bytebuf, 0, BuffLength);
 				System.Threading.Thread.Sleep(100);
 				TimeOutOK = false;
+				TimeOutTimer.Stop();
+				TimeOutTimer.Start();
 				while (true)
 				{
 					Application.DoEvents();
@@ -132,6 +139,10 @@ namespace DRABELIO
 					com.Read(b1, 0, b1.Length);
 
 					rstr = System.Text.Encoding.ASCII.GetString(b1);
+				}
+				else
+				{
+					Microsoft.VisualBasic.Interaction.MsgBox(ErrorMsg, Microsoft.VisualBasic.MsgBoxStyle.Critical, ReadStringResource("msg_Error"));
 				}
 			}
 			catch
@@ -191,6 +202,8 @@ namespace DRABELIO
 					System.Threading.Thread.Sleep(100);
 
 					TimeOutOK = false;
+					TimeOutTimer.Stop();
+					TimeOutTimer.Start();
 					while (true)
 					{
 						Application.DoEvents();
@@ -219,6 +232,11 @@ namespace DRABELIO
 						this.WritePBbar.Value = (int)i;
 					}
 				}
+				// A chunk that failed ends the transfer, so the last chunk is not sent after it.
+				if (SendHexCodeError)
+				{
+					return;
+				}
 
 				sendbytebuf = new byte[n + 3 + 1];
 				sendbytebuf[0] = (byte)66;
@@ -233,6 +251,8 @@ namespace DRABELIO
 				com.Write(sendbytebuf, 0, sendbytebuf.Length);
 				System.Threading.Thread.Sleep(100);
 				TimeOutOK = false;
+				TimeOutTimer.Stop();
+				TimeOutTimer.Start();
 				while (true)
 				{
 					Application.DoEvents();
@@ -241,8 +261,8 @@ namespace DRABELIO
 						if (TimeOutOK) { break; }
 						continue;
 					}
-					byte[] rbuf2 = new byte[com.BytesToRead + 1];
-					com.Read(rbuf2, 0, rbuf2.Length);
+					rbuf = new byte[com.BytesToRead + 1];
+					com.Read(rbuf, 0, rbuf.Length);
 					break;
 				}
 
@@ -258,14 +278,15 @@ namespace DRABELIO
 
 					Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 				}
-
-                SendHexCodeError = true;
-                throw new System.Exception("ProjectData.CreateProjectError");
+				else if (rbuf[0] != 13)
+				{
+					SendHexCodeError = true;
+					throw new System.Exception("ProjectData.CreateProjectError");
+				}
 			}
 			catch
 			{
-
-
+				SendHexCodeError = true;
 			}
 		}
 
@@ -295,8 +316,8 @@ namespace DRABELIO
 							break;
 						}
 						// Lines shorter than the 11-character minimum record are skipped without
-						// error.
-						if (cline.Length >= 11)
+						// error, and the end of the file ends the loop.
+						if (cline != null && cline.Length >= 11)
 						{
 							if (string.Compare(cline.Substring(0, 1), ":", false) != 0)
 							{
@@ -317,8 +338,10 @@ namespace DRABELIO
 								break;
 							}
 
+							// Val reads four hex digits as a signed 16-bit number, so 8000 and up
+							// would be negative without the mask.
 							hstr = "&H" + Microsoft.VisualBasic.Strings.Mid(cline, 4, 4);
-							int dataAddress = (int)Math.Round(Microsoft.VisualBasic.Conversion.Val(hstr));
+							int dataAddress = (int)Math.Round(Microsoft.VisualBasic.Conversion.Val(hstr)) & 0xFFFF;
 
 							hstr = "&H" + Microsoft.VisualBasic.Strings.Mid(cline, 8, 2);
                             
@@ -371,15 +394,15 @@ namespace DRABELIO
 								break;
 							}
 
-							// When a record ends beyond hexCodeCount, hexCode is enlarged and
-							// hexCodeCount becomes that last address + 1. CopyArray keeps the
+							// When a record ends at or beyond hexCodeCount, hexCode is enlarged
+							// and hexCodeCount becomes that last address + 1. CopyArray keeps the
 							// earlier bytes, gaps stay zero, and a later record for the same
 							// address overwrites. For example, a 16-byte record at 0x0100 makes
 							// the count 272.
 							int hexcodeChkCnt = dataAddress + dataSize - 1;
 
 							// check buffer count and redim buffer value
-							if (hexcodeChkCnt > this.hexCodeCount)
+							if (hexcodeChkCnt >= this.hexCodeCount)
 							{
 								this.hexCode = (byte[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(this.hexCode, new byte[hexcodeChkCnt + 1]);
 								this.hexCodeCount = hexcodeChkCnt + 1;
@@ -572,7 +595,7 @@ namespace DRABELIO
 						frm_DlErr.ShowDialog();
 
 						if (serialPort.IsOpen) serialPort.Close();
-
+						return;
 					}
 					if (TimeOutOK)
 					{
@@ -784,6 +807,7 @@ namespace DRABELIO
 			this.WritePBbar = new System.Windows.Forms.ProgressBar();
 			this.btn_stop = new System.Windows.Forms.Button();
 			this.StartTimer = new System.Windows.Forms.Timer(this.components);
+			this.TimeOutTimer = new System.Windows.Forms.Timer(this.components);
 			this.lbl_msg = new System.Windows.Forms.Label();
 			this.pictureBox1 = new System.Windows.Forms.PictureBox();
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
@@ -810,6 +834,11 @@ namespace DRABELIO
 			// 
 			this.StartTimer.Interval = 1000;
 			this.StartTimer.Tick += new System.EventHandler(this.StartTimer_Tick);
+			// 
+			// TimeOutTimer
+			// 
+			this.TimeOutTimer.Interval = 5000;
+			this.TimeOutTimer.Tick += new System.EventHandler(this.TimeOutTimer_Tick);
 			// 
 			// lbl_msg
 			// 
@@ -853,6 +882,13 @@ namespace DRABELIO
         private void CloseForm_Tick(object obj, EventArgs handler)
         {
             this.Close();
+        }
+
+        private void TimeOutTimer_Tick(object sender, EventArgs e)
+        {
+            // Each wait for the board restarts the timer, so this ends a wait of 5 seconds.
+            TimeOutTimer.Enabled = false;
+            TimeOutOK = true;
         }
     }
 
