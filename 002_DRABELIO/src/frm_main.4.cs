@@ -545,7 +545,6 @@ namespace DRABELIO
         {
             if (tbComment.Visible == true)
             {
-                TreeView tv = (TreeView)sender;
                 DRABELIO_Tasks mTask = (DRABELIO_Tasks)tbComment.Tag;
 
                 mTask.Comment = tbComment.Text.ToString();
