@@ -33,8 +33,7 @@ namespace DRABELIO {
                             // The node text must contain '(' or indexing [1] throws. Everything
                             // after the first '(' is kept, and the rest of that text is cut at the
                             // next '('.
-                            string text = "Goto Label_" + ((clGoto)node).goLineNo + " ( " + ((DRABELIO_Tasks)node).Text.Split('(')[1];
-                            ((DRABELIO_Tasks)node).Text = text;
+                            ((DRABELIO_Tasks)node).Text = "Goto Label_" + ((clGoto)node).goLineNo + " ( " + ((DRABELIO_Tasks)node).Text.Split('(')[1];
 
                             code += ((DRABELIO_Tasks)node).Code;
                         } else if (nodeno != -1 && nodeno == ((clGoto)node).goLineNo && inc == -1) {
@@ -68,9 +67,8 @@ namespace DRABELIO {
         /// </summary>
         private void ArrangeNodeNo(System.Windows.Forms.TreeView treeView, int nodeno = -1, int inc = 1, bool end = false) {
             int nodeNo = 0;
-            System.Windows.Forms.TreeNodeCollection rootNode = treeView.Nodes;
             string code = "";
-            foreach (System.Windows.Forms.TreeNode treeNode in rootNode) {
+            foreach (System.Windows.Forms.TreeNode treeNode in treeView.Nodes) {
                 ((DRABELIO_Tasks)treeNode).NodeNo = nodeNo;
 
 

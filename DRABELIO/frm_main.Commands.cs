@@ -15,7 +15,7 @@ namespace DRABELIO
 {
     public partial class frm_main : System.Windows.Forms.Form
     {
-        private void toolStripButton7_Click(object sender, EventArgs e)
+        private void toolStripButton_build_Click(object sender, EventArgs e)
         {
            // Clears old output so only this build's lines are shown.
            txt_output.Text = "";
@@ -114,7 +114,7 @@ namespace DRABELIO
 
         }
 
-        private void toolStripButton5_Click(object sender, EventArgs e)
+        private void toolStripButton_download_Click(object sender, EventArgs e)
         {
             
               // Unchecking runs chckbx_dataRecieve_CheckedChanged, which closes the monitoring
@@ -123,7 +123,7 @@ namespace DRABELIO
               // Reset before PerformClick, which runs the build handler synchronously. If the
               // build throws, compiled stays false and the download is abandoned.
               compiled = false;
-              toolStripButton7.PerformClick();
+              toolStripButton_build.PerformClick();
               if (!compiled)
                     return;
               // make runs on its own and hands its output to this window through Invoke, so the
@@ -433,10 +433,10 @@ namespace DRABELIO
         private void downloadToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // The handler does not read its EventArgs, so null is passed.
-            toolStripButton5_Click(this, null);
+            toolStripButton_download_Click(this, null);
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btn_openCode_Click(object sender, EventArgs e)
         {
             using (OpenFileDialog openDialog = new OpenFileDialog())
             {
@@ -459,7 +459,7 @@ namespace DRABELIO
             }
         }
 
-        private void toolStripButton6_Click(object sender, EventArgs e)
+        private void toolStripButton_help_Click(object sender, EventArgs e)
         {
             try
             {
@@ -624,9 +624,9 @@ namespace DRABELIO
             txt_receivedData.AppendText(s);
         }
 
-        private void toolStripMenuItem1_CheckedChanged(object sender, EventArgs e)
+        private void programFlowToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
         {
-            if (!toolStripMenuItem1.Checked)
+            if (!programFlowToolStripMenuItem.Checked)
             {
                 // A TabPage cannot be hidden through Visible, so it is removed from the
                 // collection. When shown again it is inserted back as the first tab and selected.
@@ -662,7 +662,7 @@ namespace DRABELIO
             ArrangeNodeNo(tvProgram, -1, 1, false); 
         }
 
-        private void copyToolStripMenuItem2_Click(object sender, EventArgs e)
+        private void copyCodeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Clipboard and undo commands act on the code only while it is editable, so even Copy
             // does nothing in read-only mode.
@@ -672,7 +672,7 @@ namespace DRABELIO
             }
         }
 
-        private void pasteToolStripMenuItem2_Click(object sender, EventArgs e)
+        private void pasteCodeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (!txt_code.ReadOnly)
             {
@@ -680,7 +680,7 @@ namespace DRABELIO
             }
         }
 
-        private void undoToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void undoCodeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (!txt_code.ReadOnly)
             {
@@ -688,7 +688,7 @@ namespace DRABELIO
             }
         }
 
-        private void redoToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void redoCodeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (!txt_code.ReadOnly)
             {

@@ -38,7 +38,7 @@ namespace DRABELIO
             this.saveAsAToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.saveCodeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.exitToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.editToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.undoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.redoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -48,16 +48,16 @@ namespace DRABELIO
             this.pasteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.deleteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.viewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.programFlowToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.downloadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.registerProductToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
-            this.toolStripButton7 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton5 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton4 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton6 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton_build = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton_download = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton_settings = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton_help = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripLabel1 = new System.Windows.Forms.ToolStripLabel();
             this.toolStripComboBox_comPorts = new System.Windows.Forms.ToolStripComboBox();
@@ -105,14 +105,14 @@ namespace DRABELIO
             this.tabPage_code = new System.Windows.Forms.TabPage();
             this.txt_code = new FastColoredTextBoxNS.FastColoredTextBox();
             this.contextMenuStrip_code = new System.Windows.Forms.ContextMenuStrip();
-            this.copyToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
-            this.pasteToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
-            this.undoToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.redoToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.copyCodeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.pasteCodeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.undoCodeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.redoCodeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.panel_code = new System.Windows.Forms.Panel();
             this.chckbox_editable = new System.Windows.Forms.CheckBox();
             this.lbl_hint = new System.Windows.Forms.Label();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btn_openCode = new System.Windows.Forms.Button();
             this.tabControl2 = new System.Windows.Forms.TabControl();
             this.tabPage_output = new System.Windows.Forms.TabPage();
             this.txt_output = new System.Windows.Forms.TextBox();
@@ -182,7 +182,7 @@ namespace DRABELIO
             this.saveAsAToolStripMenuItem,
             this.saveCodeToolStripMenuItem,
             this.toolStripSeparator1,
-            this.exitToolStripMenuItem1});
+            this.exitToolStripMenuItem});
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             this.fileToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.fileToolStripMenuItem.Text = "&File";
@@ -227,12 +227,12 @@ namespace DRABELIO
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripSeparator1.Size = new System.Drawing.Size(177, 6);
             // 
-            // exitToolStripMenuItem1
+            // exitToolStripMenuItem
             // 
-            this.exitToolStripMenuItem1.Name = "exitToolStripMenuItem1";
-            this.exitToolStripMenuItem1.Size = new System.Drawing.Size(180, 22);
-            this.exitToolStripMenuItem1.Text = "E&xit";
-            this.exitToolStripMenuItem1.Click += new System.EventHandler(this.exitToolStripMenuItem1_Click);
+            this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
+            this.exitToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.exitToolStripMenuItem.Text = "E&xit";
+            this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
             // 
             // editToolStripMenuItem
             // 
@@ -298,20 +298,20 @@ namespace DRABELIO
             // viewToolStripMenuItem
             // 
             this.viewToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                        this.toolStripMenuItem1});
+                        this.programFlowToolStripMenuItem});
             this.viewToolStripMenuItem.Name = "viewToolStripMenuItem";
             this.viewToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.viewToolStripMenuItem.Text = "&View";
             // 
-            // toolStripMenuItem1
+            // programFlowToolStripMenuItem
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(180, 22);
-            this.toolStripMenuItem1.Text = "Program Flow";
-            this.toolStripMenuItem1.Checked = true;
-            this.toolStripMenuItem1.CheckOnClick = true;
-            this.toolStripMenuItem1.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.toolStripMenuItem1.CheckedChanged += new System.EventHandler(this.toolStripMenuItem1_CheckedChanged);
+            this.programFlowToolStripMenuItem.Name = "programFlowToolStripMenuItem";
+            this.programFlowToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.programFlowToolStripMenuItem.Text = "Program Flow";
+            this.programFlowToolStripMenuItem.Checked = true;
+            this.programFlowToolStripMenuItem.CheckOnClick = true;
+            this.programFlowToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.programFlowToolStripMenuItem.CheckedChanged += new System.EventHandler(this.programFlowToolStripMenuItem_CheckedChanged);
             // 
             // toolsToolStripMenuItem
             // 
@@ -346,10 +346,10 @@ namespace DRABELIO
             // toolStrip1
             // 
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                        this.toolStripButton7,
-            this.toolStripButton5,
-            this.toolStripButton4,
-            this.toolStripButton6,
+                        this.toolStripButton_build,
+            this.toolStripButton_download,
+            this.toolStripButton_settings,
+            this.toolStripButton_help,
             this.toolStripSeparator3,
             this.toolStripLabel1,
             this.toolStripComboBox_comPorts,
@@ -360,37 +360,37 @@ namespace DRABELIO
             this.toolStrip1.TabIndex = 1;
             this.toolStrip1.Text = "toolStrip1";
             // 
-            // toolStripButton7
+            // toolStripButton_build
             // 
-            this.toolStripButton7.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton7.Name = "toolStripButton7";
-            this.toolStripButton7.Size = new System.Drawing.Size(60, 22);
-            this.toolStripButton7.Text = "Build";
-            this.toolStripButton7.Click += new System.EventHandler(this.toolStripButton7_Click);
+            this.toolStripButton_build.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton_build.Name = "toolStripButton_build";
+            this.toolStripButton_build.Size = new System.Drawing.Size(60, 22);
+            this.toolStripButton_build.Text = "Build";
+            this.toolStripButton_build.Click += new System.EventHandler(this.toolStripButton_build_Click);
             // 
-            // toolStripButton5
+            // toolStripButton_download
             // 
-            this.toolStripButton5.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton5.Name = "toolStripButton5";
-            this.toolStripButton5.Size = new System.Drawing.Size(60, 22);
-            this.toolStripButton5.Text = "Download";
-            this.toolStripButton5.Click += new System.EventHandler(this.toolStripButton5_Click);
+            this.toolStripButton_download.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton_download.Name = "toolStripButton_download";
+            this.toolStripButton_download.Size = new System.Drawing.Size(60, 22);
+            this.toolStripButton_download.Text = "Download";
+            this.toolStripButton_download.Click += new System.EventHandler(this.toolStripButton_download_Click);
             // 
-            // toolStripButton4
+            // toolStripButton_settings
             // 
-            this.toolStripButton4.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton4.Name = "toolStripButton4";
-            this.toolStripButton4.Size = new System.Drawing.Size(60, 22);
-            this.toolStripButton4.Text = "Settings";
-            this.toolStripButton4.Click += new System.EventHandler(this.toolStripButton4_Click);
+            this.toolStripButton_settings.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton_settings.Name = "toolStripButton_settings";
+            this.toolStripButton_settings.Size = new System.Drawing.Size(60, 22);
+            this.toolStripButton_settings.Text = "Settings";
+            this.toolStripButton_settings.Click += new System.EventHandler(this.toolStripButton_settings_Click);
             // 
-            // toolStripButton6
+            // toolStripButton_help
             // 
-            this.toolStripButton6.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton6.Name = "toolStripButton6";
-            this.toolStripButton6.Size = new System.Drawing.Size(60, 22);
-            this.toolStripButton6.Text = "Help";
-            this.toolStripButton6.Click += new System.EventHandler(this.toolStripButton6_Click);
+            this.toolStripButton_help.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton_help.Name = "toolStripButton_help";
+            this.toolStripButton_help.Size = new System.Drawing.Size(60, 22);
+            this.toolStripButton_help.Text = "Help";
+            this.toolStripButton_help.Click += new System.EventHandler(this.toolStripButton_help_Click);
             // 
             // toolStripSeparator3
             // 
@@ -1007,44 +1007,44 @@ namespace DRABELIO
             // contextMenuStrip_code
             // 
             this.contextMenuStrip_code.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                        this.undoToolStripMenuItem1,
-            this.redoToolStripMenuItem1,
-            this.copyToolStripMenuItem2,
-            this.pasteToolStripMenuItem2});
+                        this.undoCodeToolStripMenuItem,
+            this.redoCodeToolStripMenuItem,
+            this.copyCodeToolStripMenuItem,
+            this.pasteCodeToolStripMenuItem});
             this.contextMenuStrip_code.Name = "contextMenuStrip_code";
             this.contextMenuStrip_code.Size = new System.Drawing.Size(103, 92);
             // 
-            // undoToolStripMenuItem1
+            // undoCodeToolStripMenuItem
             // 
-            this.undoToolStripMenuItem1.Name = "undoToolStripMenuItem1";
-            this.undoToolStripMenuItem1.Size = new System.Drawing.Size(102, 22);
-            this.undoToolStripMenuItem1.Text = "Undo";
-            this.undoToolStripMenuItem1.Click += new System.EventHandler(this.undoToolStripMenuItem1_Click);
+            this.undoCodeToolStripMenuItem.Name = "undoCodeToolStripMenuItem";
+            this.undoCodeToolStripMenuItem.Size = new System.Drawing.Size(102, 22);
+            this.undoCodeToolStripMenuItem.Text = "Undo";
+            this.undoCodeToolStripMenuItem.Click += new System.EventHandler(this.undoCodeToolStripMenuItem_Click);
             // 
-            // redoToolStripMenuItem1
+            // redoCodeToolStripMenuItem
             // 
-            this.redoToolStripMenuItem1.Name = "redoToolStripMenuItem1";
-            this.redoToolStripMenuItem1.Size = new System.Drawing.Size(102, 22);
-            this.redoToolStripMenuItem1.Text = "Redo";
-            this.redoToolStripMenuItem1.Click += new System.EventHandler(this.redoToolStripMenuItem1_Click);
+            this.redoCodeToolStripMenuItem.Name = "redoCodeToolStripMenuItem";
+            this.redoCodeToolStripMenuItem.Size = new System.Drawing.Size(102, 22);
+            this.redoCodeToolStripMenuItem.Text = "Redo";
+            this.redoCodeToolStripMenuItem.Click += new System.EventHandler(this.redoCodeToolStripMenuItem_Click);
             // 
-            // copyToolStripMenuItem2
+            // copyCodeToolStripMenuItem
             // 
-            this.copyToolStripMenuItem2.Name = "copyToolStripMenuItem2";
-            this.copyToolStripMenuItem2.Size = new System.Drawing.Size(102, 22);
-            this.copyToolStripMenuItem2.Text = "Copy";
-            this.copyToolStripMenuItem2.Click += new System.EventHandler(this.copyToolStripMenuItem2_Click);
+            this.copyCodeToolStripMenuItem.Name = "copyCodeToolStripMenuItem";
+            this.copyCodeToolStripMenuItem.Size = new System.Drawing.Size(102, 22);
+            this.copyCodeToolStripMenuItem.Text = "Copy";
+            this.copyCodeToolStripMenuItem.Click += new System.EventHandler(this.copyCodeToolStripMenuItem_Click);
             // 
-            // pasteToolStripMenuItem2
+            // pasteCodeToolStripMenuItem
             // 
-            this.pasteToolStripMenuItem2.Name = "pasteToolStripMenuItem2";
-            this.pasteToolStripMenuItem2.Size = new System.Drawing.Size(102, 22);
-            this.pasteToolStripMenuItem2.Text = "Paste";
-            this.pasteToolStripMenuItem2.Click += new System.EventHandler(this.pasteToolStripMenuItem2_Click);
+            this.pasteCodeToolStripMenuItem.Name = "pasteCodeToolStripMenuItem";
+            this.pasteCodeToolStripMenuItem.Size = new System.Drawing.Size(102, 22);
+            this.pasteCodeToolStripMenuItem.Text = "Paste";
+            this.pasteCodeToolStripMenuItem.Click += new System.EventHandler(this.pasteCodeToolStripMenuItem_Click);
             // 
             // panel_code
             // 
-            this.panel_code.Controls.Add(this.button1);
+            this.panel_code.Controls.Add(this.btn_openCode);
             this.panel_code.Controls.Add(this.lbl_hint);
             this.panel_code.Controls.Add(this.chckbox_editable);
             this.panel_code.Dock = System.Windows.Forms.DockStyle.Top;
@@ -1075,16 +1075,16 @@ namespace DRABELIO
             this.lbl_hint.Text = "Edits are lost when the program flow changes. Goto is disabled.";
             this.lbl_hint.Visible = false;
             // 
-            // button1
+            // btn_openCode
             // 
-            this.button1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.button1.Location = new System.Drawing.Point(545, 3);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(95, 24);
-            this.button1.TabIndex = 2;
-            this.button1.Text = "Open Code...";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btn_openCode.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btn_openCode.Location = new System.Drawing.Point(545, 3);
+            this.btn_openCode.Name = "btn_openCode";
+            this.btn_openCode.Size = new System.Drawing.Size(95, 24);
+            this.btn_openCode.TabIndex = 2;
+            this.btn_openCode.Text = "Open Code...";
+            this.btn_openCode.UseVisualStyleBackColor = true;
+            this.btn_openCode.Click += new System.EventHandler(this.btn_openCode_Click);
             // 
             // tabControl2
             // 
@@ -1255,7 +1255,7 @@ namespace DRABELIO
         private System.Windows.Forms.ToolStripMenuItem saveAsAToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem saveCodeToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-        private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem editToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem undoToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem redoToolStripMenuItem;
@@ -1265,16 +1265,16 @@ namespace DRABELIO
         private System.Windows.Forms.ToolStripMenuItem pasteToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem deleteToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem viewToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem programFlowToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem downloadToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem registerProductToolStripMenuItem;
         private System.Windows.Forms.ToolStrip toolStrip1;
-        private System.Windows.Forms.ToolStripButton toolStripButton7;
-        private System.Windows.Forms.ToolStripButton toolStripButton5;
-        private System.Windows.Forms.ToolStripButton toolStripButton4;
-        private System.Windows.Forms.ToolStripButton toolStripButton6;
+        private System.Windows.Forms.ToolStripButton toolStripButton_build;
+        private System.Windows.Forms.ToolStripButton toolStripButton_download;
+        private System.Windows.Forms.ToolStripButton toolStripButton_settings;
+        private System.Windows.Forms.ToolStripButton toolStripButton_help;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         private System.Windows.Forms.ToolStripLabel toolStripLabel1;
         private System.Windows.Forms.ToolStripComboBox toolStripComboBox_comPorts;
@@ -1322,14 +1322,14 @@ namespace DRABELIO
         private System.Windows.Forms.TabPage tabPage_code;
         private FastColoredTextBoxNS.FastColoredTextBox txt_code;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip_code;
-        private System.Windows.Forms.ToolStripMenuItem copyToolStripMenuItem2;
-        private System.Windows.Forms.ToolStripMenuItem pasteToolStripMenuItem2;
-        private System.Windows.Forms.ToolStripMenuItem undoToolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem redoToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem copyCodeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem pasteCodeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem undoCodeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem redoCodeToolStripMenuItem;
         private System.Windows.Forms.Panel panel_code;
         private System.Windows.Forms.CheckBox chckbox_editable;
         private System.Windows.Forms.Label lbl_hint;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btn_openCode;
         private System.Windows.Forms.TabControl tabControl2;
         private System.Windows.Forms.TabPage tabPage_output;
         private System.Windows.Forms.TextBox txt_output;

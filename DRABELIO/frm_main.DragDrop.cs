@@ -19,7 +19,7 @@ namespace DRABELIO
 			// coordinates before hit testing.
 			System.Drawing.Point pos = tvProgram.PointToClient(new System.Drawing.Point(e.X, e.Y));
 			// This is null both for empty space and for a node that is not an DRABELIO_Tasks.
-			DRABELIO_Tasks TargetNode = ((TreeView)(sender)).GetNodeAt(pos) as DRABELIO_Tasks;
+			DRABELIO_Tasks TargetNode = ((TreeView)sender).GetNodeAt(pos) as DRABELIO_Tasks;
 
 			// A drop outside any node inserts nothing and clears the drag source, so a later drop
 			// does not reuse it.
@@ -697,8 +697,7 @@ namespace DRABELIO
 		private string CallRecursive(TreeView treeView, int no, string label)
 		{
 			string str = "";
-			TreeNodeCollection nodes = treeView.Nodes;
-			foreach (TreeNode n in nodes)
+			foreach (TreeNode n in treeView.Nodes)
 			{
 				//Updates here
 				if (((DRABELIO_Tasks)(n)).bendAvilable && ((DRABELIO_Tasks)(n)).NodeNo == no)
@@ -819,7 +818,7 @@ namespace DRABELIO
 							// Devices and InputDevices are separate enums, so they are matched by
 							// name. A slot counts only if its device type has the same name as the
 							// node's type, for example TOUCH with TOUCH.
-							if(((clInputDevices)(tn)).inputPinConfig[i] != null && type.ToString() == ((InputDevices)((clInputDevices)(tn)).inputPinConfig[i].Type).ToString())
+							if(((clInputDevices)(tn)).inputPinConfig[i] != null && type.ToString() == ((clInputDevices)tn).inputPinConfig[i].Type.ToString())
 							{
 								if (ginputConfiguration[i] != null)
 								{
@@ -831,7 +830,6 @@ namespace DRABELIO
 								}
 								else
 								{
-									ginputConfiguration[i] = new InputPinConfiguration();
 									ginputConfiguration[i] = ((clInputDevices)(tn)).inputPinConfig[i];
 									ginputConfiguration[i].Used = true;
 								}
@@ -845,7 +843,7 @@ namespace DRABELIO
 					case Devices.BUZZER:
 						for (int i = 0; i < 8; i++)
 						{
-							if(((clOutputDevices)(tn)).outputPinConfig[i] != null && type.ToString() == ((OutputDevices)((clOutputDevices)(tn)).outputPinConfig[i].Type).ToString())
+							if(((clOutputDevices)(tn)).outputPinConfig[i] != null && type.ToString() == ((clOutputDevices)tn).outputPinConfig[i].Type.ToString())
 							{
 								if (goutputConfiguration[i] != null)
 								{
@@ -856,7 +854,6 @@ namespace DRABELIO
 								}
 								else
 								{
-									goutputConfiguration[i] = new OutputPinConfiguration();
 									goutputConfiguration[i] = ((clOutputDevices)(tn)).outputPinConfig[i];
 									goutputConfiguration[i].Used = true;
 								}
@@ -871,8 +868,7 @@ namespace DRABELIO
 
 		private void CallCheckPinConfigRecursive(TreeView treeView)
 		{
-			TreeNodeCollection nodes = treeView.Nodes;
-			foreach (TreeNode n in nodes)
+			foreach (TreeNode n in treeView.Nodes)
 			{
 				CheckPinConfigRecursive(n);
 			}

@@ -565,7 +565,7 @@ namespace DRABELIO
         }
        
 
-        private void exitToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (saveName != "")
             {
@@ -580,7 +580,7 @@ namespace DRABELIO
         }
 
 
-        private void toolStripButton4_Click(object sender, EventArgs e)
+        private void toolStripButton_settings_Click(object sender, EventArgs e)
         {
             // The dialog starts from the current port. refreshPorts clears the selection before
             // the chosen port is matched by name.

@@ -452,7 +452,7 @@ namespace DRABELIO.Tests
             WhenBox("Save", Path.Combine(folder, "robot.prj"));
             Menu("saveAsAToolStripMenuItem");
 
-            Get<ToolStripButton>("toolStripButton7").PerformClick();
+            Get<ToolStripButton>("toolStripButton_build").PerformClick();
             // make_Exited deletes the Makefile once make has ended.
             for (int i = 0; i < 600 && File.Exists(Path.Combine(folder, "Makefile")); i++)
             {
@@ -483,7 +483,7 @@ namespace DRABELIO.Tests
 
             bool built = false;
             When<frm_download>(d => { built = File.Exists(Path.Combine(folder, "main.hex")); d.Close(); });
-            Get<ToolStripButton>("toolStripButton5").PerformClick();
+            Get<ToolStripButton>("toolStripButton_download").PerformClick();
             Assert.True(built);
         }
 
@@ -500,7 +500,7 @@ namespace DRABELIO.Tests
             Get<Control>("txt_code").Text = "";
             Get<TabControl>("tabControl1").SelectedIndex = 1;
             WhenBox("Open", Path.Combine(folder, "robot.ero"));
-            Click(main, "button1");
+            Click(main, "btn_openCode");
             Assert.Equal(text, Get<Control>("txt_code").Text);
         }
 
@@ -525,11 +525,11 @@ namespace DRABELIO.Tests
 
             string before = code.Text;
             Clipboard.SetText("/* note */");
-            Get<ToolStripMenuItem>("pasteToolStripMenuItem2").PerformClick();
+            Get<ToolStripMenuItem>("pasteCodeToolStripMenuItem").PerformClick();
             Assert.Contains("/* note */", code.Text);
-            Get<ToolStripMenuItem>("undoToolStripMenuItem1").PerformClick();
+            Get<ToolStripMenuItem>("undoCodeToolStripMenuItem").PerformClick();
             Assert.Equal(before, code.Text);
-            Get<ToolStripMenuItem>("redoToolStripMenuItem1").PerformClick();
+            Get<ToolStripMenuItem>("redoCodeToolStripMenuItem").PerformClick();
             Assert.Contains("/* note */", code.Text);
         }
 
@@ -540,9 +540,9 @@ namespace DRABELIO.Tests
             TabControl tabs = Get<TabControl>("tabControl1");
             TabPage flow = tabs.TabPages[0];
 
-            Menu("toolStripMenuItem1");
+            Menu("programFlowToolStripMenuItem");
             Assert.DoesNotContain(flow, tabs.TabPages.Cast<TabPage>());
-            Menu("toolStripMenuItem1");
+            Menu("programFlowToolStripMenuItem");
             Assert.Same(flow, tabs.SelectedTab);
         }
 
@@ -567,7 +567,7 @@ namespace DRABELIO.Tests
         {
             Run("DRABELIO 5");
             When<frm_settings>(f => { Find(f, "cmb_comPort").Text = "/dev/ttyS0"; Click(f, "btn_ok"); });
-            Get<ToolStripButton>("toolStripButton4").PerformClick();
+            Get<ToolStripButton>("toolStripButton_settings").PerformClick();
             Assert.Equal("/dev/ttyS0", Get<string>("comport"));
         }
 
@@ -593,7 +593,7 @@ namespace DRABELIO.Tests
             Run("DRABELIO 5");
             Drop("btn_stop", Start);
             WhenBox("Cancel");
-            Menu("exitToolStripMenuItem1");
+            Menu("exitToolStripMenuItem");
             Assert.True(main.Visible);
             Assert.Empty(answers);
         }
