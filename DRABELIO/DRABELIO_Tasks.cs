@@ -65,7 +65,7 @@ namespace DRABELIO
             // Every key read here must have been written by Serialize. A missing key throws
             // SerializationException, so adding a field means older saved trees fail to load
             // unless the new key is read conditionally.
-            this.NodeNo = info.GetInt32((@"NodeNo"));
+            this.NodeNo = info.GetInt32("NodeNo");
             this.Comment = info.GetString("Comment");
             this.IconImage = (Image)info.GetValue("IconImage", typeof(Image));
             this.Code = info.GetString("Code");
