@@ -103,10 +103,8 @@ namespace DRABELIO
                 }
             }
 
-            LogicalOperator operador = currentCustomInput.CombinationOperator;
-
             // Only OR_OR selects OR. Every other operator value falls back to AND.
-            if (operador == LogicalOperator.OR_OR)
+            if (currentCustomInput.CombinationOperator == LogicalOperator.OR_OR)
                 this.cmbo_logicOper.SelectedIndex = 1;
             else
                 this.cmbo_logicOper.SelectedIndex = 0;
@@ -117,7 +115,7 @@ namespace DRABELIO
             // OK is set first and switched to Cancel at the end when no input is used. In that
             // case Code keeps its previous value.
             this.DialogResult = DialogResult.OK;
-            bool firstUsed = false;
+            bool atLeastOneUsed = false;
             bool isFirstTime = true;
             this.Text = "Custom Digital Input : ";
             
@@ -125,7 +123,7 @@ namespace DRABELIO
             {
                 if (this.Containers[i].Used == true)
                 {
-                    firstUsed = true;
+                    atLeastOneUsed = true;
                     
                     InputPinConfiguration config = new InputPinConfiguration();
                     config.Used = true;
@@ -193,7 +191,7 @@ namespace DRABELIO
 
             // Two AND-joined inputs end as if(A && B){ followed by CRLF. The closing brace is not
             // part of Code.
-            if (firstUsed == true)
+            if (atLeastOneUsed == true)
                 this.Code += "){ \r\n";
             else
                 DialogResult = DialogResult.Cancel;

@@ -99,8 +99,7 @@ namespace DRABELIO
 					if (InputsConfig[i].Used && InputsConfig[i].Type != InputDevices.FLAME)
 					{
 						Containers[i].Enabled = false;
-						RadioContainer radioContainer = Containers[i];
-						radioContainer.Text = radioContainer.Text + " use by " + InputsConfig[i].Type;
+						Containers[i].Text += " use by " + InputsConfig[i].Type;
 					}
 				}
 			}
@@ -129,13 +128,11 @@ namespace DRABELIO
 						{
 							Containers[num].Used = false;
 						}
-						RadioContainer radioContainer = Containers[num];
-						radioContainer.Text = radioContainer.Text + " use by " + InputsConfig[num].Type;
+						Containers[num].Text += " use by " + InputsConfig[num].Type;
 					}
 				}
 			}
-			InputPinConfiguration[] inputPinConfig = currentFlame.inputPinConfig;
-			foreach (InputPinConfiguration inputPinConfiguration in inputPinConfig)
+			foreach (InputPinConfiguration inputPinConfiguration in currentFlame.inputPinConfig)
 			{
 				if (inputPinConfiguration != null && inputPinConfiguration.PinNumber != 0)
 				{
@@ -145,9 +142,8 @@ namespace DRABELIO
 					Containers[inputPinConfiguration.PinNumber - 1].Used = true;
 				}
 			}
-			LogicalOperator combinationOperator = currentFlame.CombinationOperator;
 			// Any operator other than OR_OR shows as AND.
-			if (combinationOperator == LogicalOperator.OR_OR)
+			if (currentFlame.CombinationOperator == LogicalOperator.OR_OR)
 			{
 				cmbo_logicOper.SelectedIndex = 1;
 			}
@@ -162,20 +158,20 @@ namespace DRABELIO
 		private void btn_ok_Click(object sender, EventArgs e)
 		{
 			base.DialogResult = DialogResult.OK;
-			bool flag = false;
-			bool flag2 = true;
+			bool used = false;
+			bool first = true;
 			// The form caption doubles as the readable summary and is rebuilt on every OK.
 			Text = "Flame : ";
 			for (int i = 0; i < Containers.Length; i++)
 			{
 				if (Containers[i].Used)
 				{
-					flag = true;
+					used = true;
 					// The cast relies on the combo order (0 = "AND &&", 1 = "OR ||") matching the
 					// LogicalOperator values, as the constructor's OR_OR-to-index-1 mapping
 					// assumes.
 					CombinationOperator = (LogicalOperator)cmbo_logicOper.SelectedIndex;
-					if (flag2)
+					if (first)
 					{
 						// The first used input restarts Code, so text from an earlier OK is
 						// discarded.
@@ -193,7 +189,7 @@ namespace DRABELIO
 					// == TRUE && flame(3, NONE) == TRUE){ \r\n" and a caption of "Flame :
 					// [IN1]=[Fire] && [IN3]=[None]".
 					Code += "flame(" + (i + 1) + ", ";
-					if (!flag2)
+					if (!first)
 					{
 						if (cmbo_logicOper.SelectedItem.ToString().StartsWith("AND"))
 						{
@@ -206,7 +202,7 @@ namespace DRABELIO
 					}
 					Text += "[IN" + (i + 1) + "]=";
 					// Choice 0 is the first radio ("Fire"); any other value is written as NONE.
-					if (Containers[i].Choice == 0)
+					if (Containers[i].Choice == RadioContainer.ContainerChoice.FirstOption)
 					{
 						Text += "[Fire]";
 						Code += "SENSED)";
@@ -216,7 +212,7 @@ namespace DRABELIO
 						Text += "[None]";
 						Code += "NONE)";
 					}
-					flag2 = false;
+					first = false;
 					Code += " == TRUE";
 				}
 				else
@@ -224,7 +220,7 @@ namespace DRABELIO
 					pinConfig.Used = false;
 				}
 			}
-			if (flag)
+			if (used)
 			{
 				Code += "){ \r\n";
 			}
@@ -255,7 +251,7 @@ namespace DRABELIO
 			}
 		}
 
-		private void button1_Click(object sender, EventArgs e)
+		private void btn_color_Click(object sender, EventArgs e)
 		{
 			using (ColorDialog colorDialog = new ColorDialog())
 			{
@@ -354,7 +350,7 @@ namespace DRABELIO
 			this.btn_color.Size = new System.Drawing.Size(119, 28);
 			this.btn_color.TabIndex = 42;
 			this.btn_color.UseVisualStyleBackColor = false;
-			this.btn_color.Click += new System.EventHandler(button1_Click);
+			this.btn_color.Click += new System.EventHandler(btn_color_Click);
 			this.label1.AutoSize = true;
 			this.label1.Location = new System.Drawing.Point(322, 130);
 			this.label1.Name = "label1";

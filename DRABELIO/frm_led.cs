@@ -74,7 +74,7 @@ namespace DRABELIO
             }
 
             backgroundColor = currentLed.backgroundColor;
-            btn_color.BackColor = currentLed.backgroundColor; ;
+            btn_color.BackColor = currentLed.backgroundColor;
         }
 
 

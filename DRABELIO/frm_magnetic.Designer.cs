@@ -86,7 +86,7 @@ namespace DRABELIO
             this.btn_color.Size = new System.Drawing.Size(119, 28);
             this.btn_color.TabIndex = 42;
             this.btn_color.UseVisualStyleBackColor = false;
-            this.btn_color.Click += new System.EventHandler(this.button1_Click);
+            this.btn_color.Click += new System.EventHandler(this.btn_color_Click);
             // 
             // label1
             // 

@@ -113,7 +113,7 @@ namespace DRABELIO
                     used = true;
                     // The cast relies on the combo box order matching LogicalOperator: index 0 is
                     // AND, index 1 is OR.
-                    CombinationOperator = (LogicalOperator)(int)cmbo_logicOper.SelectedIndex;
+                    CombinationOperator = (LogicalOperator)cmbo_logicOper.SelectedIndex;
                     if (IsFirstOne == true)
                     {
                         Code = "if(";
@@ -186,7 +186,7 @@ namespace DRABELIO
             }
 				}
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btn_color_Click(object sender, EventArgs e)
         {
             ColorDialog MyDialog = new ColorDialog();
             try

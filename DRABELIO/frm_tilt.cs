@@ -138,10 +138,9 @@ namespace DRABELIO
                 }
             }
 
-            // This local only chooses the combo index; the CombinationOperator field is set when
+            // Only the combo index is chosen here; the CombinationOperator field is set when
             // OK is pressed.
-            LogicalOperator CombinationOperator = currentTilt.CombinationOperator;
-            if (CombinationOperator == LogicalOperator.OR_OR)
+            if (currentTilt.CombinationOperator == LogicalOperator.OR_OR)
             {
                 this.cmbo_logicOper.SelectedIndex = 1;
             }
@@ -212,7 +211,7 @@ namespace DRABELIO
                     this.Text += "[IN" + (i + 1) + "]=";
 
                     // Choice 0 is the first radio ("Tilt"); any other value counts as balanced.
-                    if ((byte)this.Containers[i].Choice == 0)
+                    if (this.Containers[i].Choice == RadioContainer.ContainerChoice.FirstOption)
                     {
                         this.Text += "[Tilted]";
                         this.Code += "TILTED)";
@@ -268,7 +267,7 @@ namespace DRABELIO
 
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btn_color_Click(object sender, EventArgs e)
         {
             using (ColorDialog colorDialog = new ColorDialog())
             {
@@ -393,7 +392,7 @@ namespace DRABELIO
             this.btn_color.Size = new Size(119, 28);
             this.btn_color.TabIndex = 42;
             this.btn_color.UseVisualStyleBackColor = false;
-            this.btn_color.Click += new EventHandler(this.button1_Click);
+            this.btn_color.Click += new EventHandler(this.btn_color_Click);
             // 
             // label1
             // 

@@ -135,7 +135,7 @@ namespace DRABELIO
             this.btn_color.Size = new System.Drawing.Size(119, 28);
             this.btn_color.TabIndex = 42;
             this.btn_color.UseVisualStyleBackColor = false;
-            this.btn_color.Click += new System.EventHandler(this.button1_Click);
+            this.btn_color.Click += new System.EventHandler(this.btn_color_Click);
             // 
             // label1
             // 
@@ -362,8 +362,7 @@ namespace DRABELIO
                 }
             }
             // Any value other than OR_OR shows as AND.
-            LogicalOperator x = currentVibrator.CombinationOperator;
-            if (x == LogicalOperator.OR_OR)
+            if (currentVibrator.CombinationOperator == LogicalOperator.OR_OR)
             {
                 cmbo_logicOper.SelectedIndex = 1;
             }
@@ -384,14 +383,14 @@ namespace DRABELIO
         private void btn_ok_Click(object sender, EventArgs e)
         {
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
-            bool flag = false; //if some input sensor was selected
+            bool used = false; //if some input sensor was selected
             bool firstTime = true;
             this.Text = "Vibrate : ";
             for (int i = 0; i < Containers.Length; i++)
             {
                 if (Containers[i].Used)
                 {
-                    flag = true;
+                    used = true;
                     // The cast assumes combo item order matches LogicalOperator values: 0 for
                     // AND_AND, 1 for OR_OR.
                     CombinationOperator = (LogicalOperator)cmbo_logicOper.SelectedIndex;
@@ -433,7 +432,7 @@ namespace DRABELIO
                     pinConfig.Used = false;
             }
             // With no input used, the result becomes Cancel and the closing brace is not added.
-            if (flag)
+            if (used)
                 Code += "){ \r\n";
             else
                 this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
@@ -458,7 +457,7 @@ namespace DRABELIO
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btn_color_Click(object sender, EventArgs e)
         {
             using (ColorDialog colorDialog = new ColorDialog())
             {
