@@ -13,10 +13,10 @@ namespace DRABELIO
     public class BuzzerControl : UsedControl
     {
         private Label lbl_inner1;
-        private TrackBar trackBar1;
+        private TrackBar trackBar_frequency;
         private Label lbl_value1;
         private Label lbl_inner2;
-        private TrackBar trackBar2;
+        private TrackBar trackBar_duration;
         private Label lbl_value2;
 
         public BuzzerControl()
@@ -32,78 +32,78 @@ namespace DRABELIO
 
         public int Value1
         {
-            get { return trackBar1.Value; }
-            set { trackBar1.Value = value; }
+            get { return trackBar_frequency.Value; }
+            set { trackBar_frequency.Value = value; }
         }
 
         public int Min1
         {
-            get { return trackBar1.Minimum; }
-            set { trackBar1.Minimum = value; }
+            get { return trackBar_frequency.Minimum; }
+            set { trackBar_frequency.Minimum = value; }
         }
 
         public int Max1
         {
-            get { return trackBar1.Maximum; }
-            set { trackBar1.Maximum = value; }
+            get { return trackBar_frequency.Maximum; }
+            set { trackBar_frequency.Maximum = value; }
         }
 
         public int TickFrequency1
         {
-            get { return trackBar1.TickFrequency; }
-            set { trackBar1.TickFrequency = value; }
+            get { return trackBar_frequency.TickFrequency; }
+            set { trackBar_frequency.TickFrequency = value; }
         }
 
         public int Value2
         {
-            get { return trackBar2.Value; }
-            set { trackBar2.Value = value; }
+            get { return trackBar_duration.Value; }
+            set { trackBar_duration.Value = value; }
         }
 
         public int Min2
         {
-            get { return trackBar2.Minimum; }
-            set { trackBar2.Minimum = value; }
+            get { return trackBar_duration.Minimum; }
+            set { trackBar_duration.Minimum = value; }
         }
 
         public int Max2
         {
-            get { return trackBar2.Maximum; }
-            set { trackBar2.Maximum = value; }
+            get { return trackBar_duration.Maximum; }
+            set { trackBar_duration.Maximum = value; }
         }
 
         public int TickFrequency2
         {
-            get { return trackBar2.TickFrequency; }
-            set { trackBar2.TickFrequency = value; }
+            get { return trackBar_duration.TickFrequency; }
+            set { trackBar_duration.TickFrequency = value; }
         }
 
         protected override void chck_used_CheckedChanged(object sender, EventArgs e)
         {
-            trackBar1.Enabled = chck_used.Checked;
-            trackBar2.Enabled = chck_used.Checked;
+            trackBar_frequency.Enabled = chck_used.Checked;
+            trackBar_duration.Enabled = chck_used.Checked;
         }
 
-        private void trackBar1_ValueChanged(object sender, EventArgs e)
+        private void trackBar_frequency_ValueChanged(object sender, EventArgs e)
         {
-            lbl_value1.Text = trackBar1.Value.ToString();
+            lbl_value1.Text = trackBar_frequency.Value.ToString();
         }
 
-        private void trackBar2_ValueChanged(object sender, EventArgs e)
+        private void trackBar_duration_ValueChanged(object sender, EventArgs e)
         {
-            lbl_value2.Text = trackBar2.Value.ToString();
+            lbl_value2.Text = trackBar_duration.Value.ToString();
         }
 
         private void InitializeComponent()
         {
             lbl_inner1 = new Label();
-            trackBar1 = new TrackBar();
+            trackBar_frequency = new TrackBar();
             lbl_value1 = new Label();
             lbl_inner2 = new Label();
-            trackBar2 = new TrackBar();
+            trackBar_duration = new TrackBar();
             lbl_value2 = new Label();
-            ((ISupportInitialize)trackBar1).BeginInit();
-            ((ISupportInitialize)trackBar2).BeginInit();
+            ((ISupportInitialize)trackBar_frequency).BeginInit();
+            ((ISupportInitialize)trackBar_duration).BeginInit();
             SuspendLayout();
 
             lbl_inner1.AutoSize = true;
@@ -111,12 +111,12 @@ namespace DRABELIO
             lbl_inner1.Name = "lbl_inner1";
             lbl_inner1.TabIndex = 1;
 
-            trackBar1.Enabled = false;
-            trackBar1.Location = new Point(3, 40);
-            trackBar1.Name = "trackBar1";
-            trackBar1.Size = new Size(190, 45);
-            trackBar1.TabIndex = 2;
-            trackBar1.ValueChanged += new EventHandler(trackBar1_ValueChanged);
+            trackBar_frequency.Enabled = false;
+            trackBar_frequency.Location = new Point(3, 40);
+            trackBar_frequency.Name = "trackBar_frequency";
+            trackBar_frequency.Size = new Size(190, 45);
+            trackBar_frequency.TabIndex = 2;
+            trackBar_frequency.ValueChanged += new EventHandler(trackBar_frequency_ValueChanged);
 
             lbl_value1.AutoSize = true;
             lbl_value1.Location = new Point(198, 46);
@@ -130,12 +130,12 @@ namespace DRABELIO
             lbl_inner2.TabIndex = 4;
             lbl_inner2.Text = "Duration";
 
-            trackBar2.Enabled = false;
-            trackBar2.Location = new Point(3, 94);
-            trackBar2.Name = "trackBar2";
-            trackBar2.Size = new Size(190, 45);
-            trackBar2.TabIndex = 5;
-            trackBar2.ValueChanged += new EventHandler(trackBar2_ValueChanged);
+            trackBar_duration.Enabled = false;
+            trackBar_duration.Location = new Point(3, 94);
+            trackBar_duration.Name = "trackBar_duration";
+            trackBar_duration.Size = new Size(190, 45);
+            trackBar_duration.TabIndex = 5;
+            trackBar_duration.ValueChanged += new EventHandler(trackBar_duration_ValueChanged);
 
             lbl_value2.AutoSize = true;
             lbl_value2.Location = new Point(198, 100);
@@ -144,15 +144,15 @@ namespace DRABELIO
             lbl_value2.Text = "0";
 
             Controls.Add(lbl_value2);
-            Controls.Add(trackBar2);
+            Controls.Add(trackBar_duration);
             Controls.Add(lbl_inner2);
             Controls.Add(lbl_value1);
-            Controls.Add(trackBar1);
+            Controls.Add(trackBar_frequency);
             Controls.Add(lbl_inner1);
             Name = "BuzzerControl";
             Size = new Size(251, 137);
-            ((ISupportInitialize)trackBar1).EndInit();
-            ((ISupportInitialize)trackBar2).EndInit();
+            ((ISupportInitialize)trackBar_frequency).EndInit();
+            ((ISupportInitialize)trackBar_duration).EndInit();
             ResumeLayout(false);
             PerformLayout();
         }

@@ -23,7 +23,7 @@ namespace DRABELIO
         private Panel pnl_state;
         private RadioButton rdio_high;
         private RadioButton rdio_low;
-        private TrackBar trackBar1;
+        private TrackBar trackBar_level;
         private Label lbl_value;
         private Panel pnl_edge;
         private RadioButton rdio_positive;
@@ -69,20 +69,20 @@ namespace DRABELIO
         /// </summary>
         public int Value
         {
-            get { return trackBar1.Value; }
-            set { trackBar1.Value = value; }
+            get { return trackBar_level.Value; }
+            set { trackBar_level.Value = value; }
         }
 
         public int Max
         {
-            get { return trackBar1.Maximum; }
-            set { trackBar1.Maximum = value; }
+            get { return trackBar_level.Maximum; }
+            set { trackBar_level.Maximum = value; }
         }
 
         public int TickFrequency
         {
-            get { return trackBar1.TickFrequency; }
-            set { trackBar1.TickFrequency = value; }
+            get { return trackBar_level.TickFrequency; }
+            set { trackBar_level.TickFrequency = value; }
         }
 
         protected override void chck_used_CheckedChanged(object sender, EventArgs e)
@@ -90,9 +90,9 @@ namespace DRABELIO
             pnl_settings.Enabled = chck_used.Checked;
         }
 
-        private void trackBar1_ValueChanged(object sender, EventArgs e)
+        private void trackBar_level_ValueChanged(object sender, EventArgs e)
         {
-            lbl_value.Text = trackBar1.Value.ToString();
+            lbl_value.Text = trackBar_level.Value.ToString();
         }
 
         private void InitializeComponent()
@@ -104,12 +104,12 @@ namespace DRABELIO
             pnl_state = new Panel();
             rdio_high = new RadioButton();
             rdio_low = new RadioButton();
-            trackBar1 = new TrackBar();
+            trackBar_level = new TrackBar();
             lbl_value = new Label();
             pnl_edge = new Panel();
             rdio_positive = new RadioButton();
             rdio_negative = new RadioButton();
-            ((ISupportInitialize)trackBar1).BeginInit();
+            ((ISupportInitialize)trackBar_level).BeginInit();
             pnl_settings.SuspendLayout();
             pnl_type.SuspendLayout();
             pnl_state.SuspendLayout();
@@ -162,11 +162,11 @@ namespace DRABELIO
             pnl_state.Size = new Size(230, 26);
             pnl_state.TabIndex = 1;
 
-            trackBar1.Location = new Point(10, 52);
-            trackBar1.Name = "trackBar1";
-            trackBar1.Size = new Size(170, 45);
-            trackBar1.TabIndex = 2;
-            trackBar1.ValueChanged += new EventHandler(trackBar1_ValueChanged);
+            trackBar_level.Location = new Point(10, 52);
+            trackBar_level.Name = "trackBar_level";
+            trackBar_level.Size = new Size(170, 45);
+            trackBar_level.TabIndex = 2;
+            trackBar_level.ValueChanged += new EventHandler(trackBar_level_ValueChanged);
 
             lbl_value.AutoSize = true;
             lbl_value.Location = new Point(185, 58);
@@ -199,7 +199,7 @@ namespace DRABELIO
 
             pnl_settings.Controls.Add(pnl_edge);
             pnl_settings.Controls.Add(lbl_value);
-            pnl_settings.Controls.Add(trackBar1);
+            pnl_settings.Controls.Add(trackBar_level);
             pnl_settings.Controls.Add(pnl_state);
             pnl_settings.Controls.Add(pnl_type);
             pnl_settings.Enabled = false;
@@ -211,7 +211,7 @@ namespace DRABELIO
             Controls.Add(pnl_settings);
             Name = "CustomInputControl";
             Size = new Size(239, 175);
-            ((ISupportInitialize)trackBar1).EndInit();
+            ((ISupportInitialize)trackBar_level).EndInit();
             pnl_edge.ResumeLayout(false);
             pnl_edge.PerformLayout();
             pnl_state.ResumeLayout(false);

@@ -14,7 +14,7 @@ namespace DRABELIO
         private RadioButton rdio_forward;
         private RadioButton rdio_stop;
         private RadioButton rdio_backward;
-        private TrackBar trackBar1;
+        private TrackBar trackBar_speed;
         private Label lbl_value;
 
         public MotorControl()
@@ -39,13 +39,13 @@ namespace DRABELIO
         /// </summary>
         public int Speed
         {
-            get { return (int)direction * trackBar1.Value; }
+            get { return (int)direction * trackBar_speed.Value; }
             set
             {
                 rdio_forward.Checked = value > 0;
                 rdio_stop.Checked = value == 0;
                 rdio_backward.Checked = value < 0;
-                trackBar1.Value = Math.Abs(value);
+                trackBar_speed.Value = Math.Abs(value);
                 lbl_value.Text = Speed.ToString();
             }
         }
@@ -55,7 +55,7 @@ namespace DRABELIO
             rdio_forward.Enabled = chck_used.Checked;
             rdio_stop.Enabled = chck_used.Checked;
             rdio_backward.Enabled = chck_used.Checked;
-            trackBar1.Enabled = chck_used.Checked;
+            trackBar_speed.Enabled = chck_used.Checked;
         }
 
         private void speed_Changed(object sender, EventArgs e)
@@ -68,9 +68,9 @@ namespace DRABELIO
             rdio_forward = new RadioButton();
             rdio_stop = new RadioButton();
             rdio_backward = new RadioButton();
-            trackBar1 = new TrackBar();
+            trackBar_speed = new TrackBar();
             lbl_value = new Label();
-            ((ISupportInitialize)trackBar1).BeginInit();
+            ((ISupportInitialize)trackBar_speed).BeginInit();
             SuspendLayout();
 
             rdio_forward.AutoSize = true;
@@ -102,14 +102,14 @@ namespace DRABELIO
             rdio_backward.UseVisualStyleBackColor = true;
             rdio_backward.CheckedChanged += new EventHandler(speed_Changed);
 
-            trackBar1.Enabled = false;
-            trackBar1.Location = new Point(15, 55);
-            trackBar1.Maximum = 100;
-            trackBar1.Name = "trackBar1";
-            trackBar1.Size = new Size(220, 42);
-            trackBar1.TabIndex = 4;
-            trackBar1.TickFrequency = 10;
-            trackBar1.Scroll += new EventHandler(speed_Changed);
+            trackBar_speed.Enabled = false;
+            trackBar_speed.Location = new Point(15, 55);
+            trackBar_speed.Maximum = 100;
+            trackBar_speed.Name = "trackBar_speed";
+            trackBar_speed.Size = new Size(220, 42);
+            trackBar_speed.TabIndex = 4;
+            trackBar_speed.TickFrequency = 10;
+            trackBar_speed.Scroll += new EventHandler(speed_Changed);
 
             lbl_value.AutoSize = true;
             lbl_value.Location = new Point(245, 60);
@@ -118,13 +118,13 @@ namespace DRABELIO
             lbl_value.Text = "0";
 
             Controls.Add(lbl_value);
-            Controls.Add(trackBar1);
+            Controls.Add(trackBar_speed);
             Controls.Add(rdio_backward);
             Controls.Add(rdio_stop);
             Controls.Add(rdio_forward);
             Name = "MotorControl";
             Size = new Size(290, 100);
-            ((ISupportInitialize)trackBar1).EndInit();
+            ((ISupportInitialize)trackBar_speed).EndInit();
             ResumeLayout(false);
             PerformLayout();
         }
