@@ -25,8 +25,7 @@ namespace DRABELIO
 
 		public string ReadStringResource(string resourceName)
 		{
-			System.Resources.ResourceManager manager1 = new System.Resources.ResourceManager(typeof(DRABELIO.Properties.Resources));
-			return manager1.GetString(resourceName);
+			return new System.Resources.ResourceManager(typeof(DRABELIO.Properties.Resources)).GetString(resourceName);
 		}
 
 		/// <summary>
@@ -359,9 +358,7 @@ namespace DRABELIO
 							}
 
 							byte[] hexdata = new byte[dataSize - 1 + 1];
-							int hl = 0;
-							int hdatan = dataSize - 1;
-							for (int j1 = hl; j1 <= hdatan; j1 = j1 + 1)
+							for (int j1 = 0; j1 <= dataSize - 1; j1 = j1 + 1)
 							{
 								hstr = "&H" + Microsoft.VisualBasic.Strings.Mid(cline, 10 + j1 * 2, 2);
 								hexdata[j1] = (byte)Math.Round(Microsoft.VisualBasic.Conversion.Val(hstr));
@@ -371,17 +368,15 @@ namespace DRABELIO
 							int checksum = (int)Math.Round(Microsoft.VisualBasic.Conversion.Val(hstr));
 
 							int sumcheck = 0;
-							int jj = 0;
-							int leng = dataSize + 3;
 							// The sum covers dataSize + 4 bytes: the count, the two address bytes,
 							// the type and the data. The checksum is 256 minus the low byte of
 							// that sum, so ":0100000041BE" sums to 0x01 + 0x41 = 66 and gives 256
 							// - 66 = 190 = 0xBE. A sum that is a multiple of 256 gives 256, which
 							// is folded to 0 below.
-							for (int j1 = jj; j1 <= leng; j1 = j1 + 1)
+							for (int j1 = 0; j1 <= dataSize + 3; j1 = j1 + 1)
 							{
 								hstr = "&H" + Microsoft.VisualBasic.Strings.Mid(cline, 2 + j1 * 2, 2);
-								sumcheck = (int)Math.Round((double)((double)sumcheck + (double)Microsoft.VisualBasic.Conversion.Val(hstr)));
+								sumcheck = (int)Math.Round(sumcheck + Microsoft.VisualBasic.Conversion.Val(hstr));
 							}
 							sumcheck = 256 - sumcheck % 256;
 							if (sumcheck >= 256)
@@ -450,8 +445,7 @@ namespace DRABELIO
 				// Any exception while reading, such as a missing file, only sets HexLoadError, and
 				// that makes DownloadProgram return before it opens the port.
 				Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(e);
-				System.Exception exception = e;
-				System.Console.WriteLine(exception.Message);
+				System.Console.WriteLine(e.Message);
 				this.HexLoadError = true;
 				Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 			}
@@ -559,8 +553,7 @@ namespace DRABELIO
 				System.Threading.Thread.Sleep(100);
 
 				// SB01DRABELIO
-				byte[] sendbuf2 = new byte[2] { (byte)'\x1b', (byte)'S' };
-				databuf2 = sendbuf2;
+				databuf2 = new byte[2] { (byte)'\x1b', (byte)'S' };
 
 				dstr2 = ReadStringResource("commerror_timeout") + "\r\n";
 				dstr2 = dstr2 + ReadStringResource("commerror_checkcable");
@@ -581,8 +574,7 @@ namespace DRABELIO
 					if ((Microsoft.VisualBasic.Strings.InStr(rstr, "SB01DRABELIO", Microsoft.VisualBasic.CompareMethod.Binary) == 1) || Microsoft.VisualBasic.Strings.InStr(rstr, "SRCBOOT", Microsoft.VisualBasic.CompareMethod.Binary) == 1)
 					{
 						System.Threading.Thread.Sleep(100);
-						byte[] sendbuf4 = new byte[1] {	(byte)'V' };
-						databuf2 = sendbuf4;
+						databuf2 = new byte[1] {	(byte)'V' };
 
 						dstr2 = ReadStringResource("commerror_timeout") + "\r\n";
 						dstr2 = dstr2 + ReadStringResource("msg_commerror_checkcable");
@@ -879,7 +871,7 @@ namespace DRABELIO
 
         #endregion
 
-        private void CloseForm_Tick(object obj, EventArgs handler)
+        private void CloseForm_Tick(object sender, EventArgs e)
         {
             this.Close();
         }
