@@ -53,8 +53,7 @@ namespace DRABELIO
                 // The box allows typing, and its text is parsed rather than the item. Entries read
                 // as NodeNo ; text, so 12 ; Move yields 12 and Move. Text without a semicolon has
                 // no words[1], and Convert.ToInt16 accepts only numbers from -32768 to 32767.
-                string val = comboBox1.Text;
-                string[] words = val.Split(';');
+                string[] words = comboBox1.Text.Split(';');
                 string gotoIndex = words[0];
                 gotoIndex=gotoIndex.Trim();
 

@@ -50,7 +50,7 @@ namespace DRABELIO
 
         }
 
-        private void textBox1_TextChanged(object sender, System.EventArgs e)
+        private void txt_loopCount_TextChanged(object sender, System.EventArgs e)
         {
             // Empty text is skipped so clearing the box raises no prompt; out-of-range values only
             // warn here, and OK checks them again. Pasted text that is no int counts as 0.
@@ -97,7 +97,7 @@ namespace DRABELIO
                     return;
                 }
 
-                if (0 > loopCount || (double)loopCount > Math.Pow(2, 16) / 2 - 1)
+                if (0 > loopCount || loopCount > Math.Pow(2, 16) / 2 - 1)
                 {
                     MessageBox.Show("Please enter valid from 0 to " + (Math.Pow(2, 16) / 2 - 1));
                     return;
@@ -118,7 +118,7 @@ namespace DRABELIO
                 Code += "for(;;){\r\n";
             }
             // For example, "Repeat : [For : 5]" or "Repeat : [Forever]".
-            this.Text = "Repeat : [" + ((loopType != 0) ? ("For : " + (object)loopCount) : "Forever") + "]";
+            this.Text = "Repeat : [" + ((loopType != 0) ? ("For : " + loopCount) : "Forever") + "]";
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
@@ -153,11 +153,11 @@ namespace DRABELIO
             finally
             {
                 if (colorDlg != null)
-                    ((IDisposable)colorDlg).Dispose();
+                    colorDlg.Dispose();
             }
         }
 
-        private void textBox1_KeyPress(object sender, KeyPressEventArgs e)
+        private void txt_loopCount_KeyPress(object sender, KeyPressEventArgs e)
         {
             int keyValue = (int)e.KeyChar;
             // Only '0'-'9' (48-57) and backspace (8) pass, and any accepted key switches the
@@ -191,7 +191,7 @@ namespace DRABELIO
 
         private void InitializeComponent()
         {
-            this.components = (IContainer)null;
+            this.components = null;
             ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(DRABELIO.frm_repeat));
             this.groupBox1 = new GroupBox();
             this.txt_loopCount = new TextBox();
@@ -205,9 +205,9 @@ namespace DRABELIO
             this.groupBox1.SuspendLayout();
             ((ISupportInitialize)this.pictureBox1).BeginInit();
             this.SuspendLayout();
-            this.groupBox1.Controls.Add((Control)this.txt_loopCount);
-            this.groupBox1.Controls.Add((Control)this.rdio_for);
-            this.groupBox1.Controls.Add((Control)this.rdio_forever);
+            this.groupBox1.Controls.Add(this.txt_loopCount);
+            this.groupBox1.Controls.Add(this.rdio_for);
+            this.groupBox1.Controls.Add(this.rdio_forever);
             this.groupBox1.Location = new Point(237, 12);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new Size(156, 110);
@@ -218,9 +218,9 @@ namespace DRABELIO
             this.txt_loopCount.Name = "txt_loopCount";
             this.txt_loopCount.Size = new Size(67, 21);
             this.txt_loopCount.TabIndex = 5;
-            this.txt_loopCount.TextChanged += new EventHandler(this.textBox1_TextChanged);
+            this.txt_loopCount.TextChanged += new EventHandler(this.txt_loopCount_TextChanged);
             this.txt_loopCount.KeyDown += new KeyEventHandler(this.txt_loopCount_KeyDown);
-            this.txt_loopCount.KeyPress += new KeyPressEventHandler(this.textBox1_KeyPress);
+            this.txt_loopCount.KeyPress += new KeyPressEventHandler(this.txt_loopCount_KeyPress);
             this.rdio_for.AutoSize = true;
             this.rdio_for.Checked = true;
             this.rdio_for.Location = new Point(7, 66);
@@ -238,7 +238,7 @@ namespace DRABELIO
             this.rdio_forever.Text = "ForEver";
             this.rdio_forever.UseVisualStyleBackColor = true;
             this.rdio_forever.CheckedChanged += new EventHandler(this.rdio_forever_CheckedChanged);
-            this.pictureBox1.BackgroundImage = (Image)Properties.Resources.RepeatBig;
+            this.pictureBox1.BackgroundImage = Properties.Resources.RepeatBig;
             this.pictureBox1.BackgroundImageLayout = ImageLayout.Zoom;
             this.pictureBox1.Location = new Point(14, 21);
             this.pictureBox1.Name = "pictureBox1";
@@ -275,16 +275,16 @@ namespace DRABELIO
             this.label1.TabIndex = 46;
             this.label1.Text = "Change Line Color:";
             this.label1.TextAlign = ContentAlignment.MiddleRight;
-            this.AcceptButton = (IButtonControl)this.btn_ok;
+            this.AcceptButton = this.btn_ok;
             this.AutoScaleMode = AutoScaleMode.None;
-            this.CancelButton = (IButtonControl)this.btn_cancel;
+            this.CancelButton = this.btn_cancel;
             this.ClientSize = new Size(405, 194);
-            this.Controls.Add((Control)this.label1);
-            this.Controls.Add((Control)this.btn_color);
-            this.Controls.Add((Control)this.btn_cancel);
-            this.Controls.Add((Control)this.btn_ok);
-            this.Controls.Add((Control)this.groupBox1);
-            this.Controls.Add((Control)this.pictureBox1);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.btn_color);
+            this.Controls.Add(this.btn_cancel);
+            this.Controls.Add(this.btn_ok);
+            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.pictureBox1);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
             this.MaximizeBox = false;
