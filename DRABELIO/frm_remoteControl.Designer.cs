@@ -142,7 +142,7 @@ namespace DRABELIO
             this.chck_keyOff.TabIndex = 10;
             this.chck_keyOff.Tag = "OFF_KEY";
             this.chck_keyOff.UseVisualStyleBackColor = true;
-            this.chck_keyOff.CheckedChanged += new System.EventHandler(this.checkBox10_CheckedChanged);
+            this.chck_keyOff.CheckedChanged += new System.EventHandler(this.chck_key_CheckedChanged);
             // 
             // imglst_KeyOff
             // 
@@ -166,7 +166,7 @@ namespace DRABELIO
             this.chck_f2.TabIndex = 3;
             this.chck_f2.Tag = "F2_KEY";
             this.chck_f2.UseVisualStyleBackColor = false;
-            this.chck_f2.CheckedChanged += new System.EventHandler(this.checkBox10_CheckedChanged);
+            this.chck_f2.CheckedChanged += new System.EventHandler(this.chck_key_CheckedChanged);
             // 
             // imglst_f2
             // 
@@ -190,7 +190,7 @@ namespace DRABELIO
             this.chck_right.TabIndex = 9;
             this.chck_right.Tag = "RIGHT_KEY";
             this.chck_right.UseVisualStyleBackColor = false;
-            this.chck_right.CheckedChanged += new System.EventHandler(this.checkBox10_CheckedChanged);
+            this.chck_right.CheckedChanged += new System.EventHandler(this.chck_key_CheckedChanged);
             // 
             // imglst_Right
             // 
@@ -215,7 +215,7 @@ namespace DRABELIO
             this.chck_up.Tag = "UP_KEY";
             this.chck_up.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.chck_up.UseVisualStyleBackColor = false;
-            this.chck_up.CheckedChanged += new System.EventHandler(this.checkBox10_CheckedChanged);
+            this.chck_up.CheckedChanged += new System.EventHandler(this.chck_key_CheckedChanged);
             // 
             // imglst_Up
             // 
@@ -239,7 +239,7 @@ namespace DRABELIO
             this.chck_left.TabIndex = 8;
             this.chck_left.Tag = "LEFT_KEY";
             this.chck_left.UseVisualStyleBackColor = false;
-            this.chck_left.CheckedChanged += new System.EventHandler(this.checkBox10_CheckedChanged);
+            this.chck_left.CheckedChanged += new System.EventHandler(this.chck_key_CheckedChanged);
             // 
             // imglst_left
             // 
@@ -263,7 +263,7 @@ namespace DRABELIO
             this.chck_down.TabIndex = 1;
             this.chck_down.Tag = "DOWN_KEY";
             this.chck_down.UseVisualStyleBackColor = false;
-            this.chck_down.CheckedChanged += new System.EventHandler(this.checkBox10_CheckedChanged);
+            this.chck_down.CheckedChanged += new System.EventHandler(this.chck_key_CheckedChanged);
             // 
             // imglst_Down
             // 
@@ -287,7 +287,7 @@ namespace DRABELIO
             this.chck_f6.TabIndex = 7;
             this.chck_f6.Tag = "F6_KEY";
             this.chck_f6.UseVisualStyleBackColor = false;
-            this.chck_f6.CheckedChanged += new System.EventHandler(this.checkBox10_CheckedChanged);
+            this.chck_f6.CheckedChanged += new System.EventHandler(this.chck_key_CheckedChanged);
             // 
             // imglst_f6
             // 
@@ -311,7 +311,7 @@ namespace DRABELIO
             this.chck_f1.TabIndex = 2;
             this.chck_f1.Tag = "F1_KEY";
             this.chck_f1.UseVisualStyleBackColor = false;
-            this.chck_f1.CheckedChanged += new System.EventHandler(this.checkBox10_CheckedChanged);
+            this.chck_f1.CheckedChanged += new System.EventHandler(this.chck_key_CheckedChanged);
             // 
             // imglst_f1
             // 
@@ -335,7 +335,7 @@ namespace DRABELIO
             this.chck_f5.TabIndex = 6;
             this.chck_f5.Tag = "F5_KEY";
             this.chck_f5.UseVisualStyleBackColor = false;
-            this.chck_f5.CheckedChanged += new System.EventHandler(this.checkBox10_CheckedChanged);
+            this.chck_f5.CheckedChanged += new System.EventHandler(this.chck_key_CheckedChanged);
             // 
             // imglst_f5
             // 
@@ -359,7 +359,7 @@ namespace DRABELIO
             this.chck_f3.TabIndex = 4;
             this.chck_f3.Tag = "F3_KEY";
             this.chck_f3.UseVisualStyleBackColor = false;
-            this.chck_f3.CheckedChanged += new System.EventHandler(this.checkBox10_CheckedChanged);
+            this.chck_f3.CheckedChanged += new System.EventHandler(this.chck_key_CheckedChanged);
             // 
             // imglst_f3
             // 
@@ -383,7 +383,7 @@ namespace DRABELIO
             this.chck_f4.TabIndex = 5;
             this.chck_f4.Tag = "F4_KEY";
             this.chck_f4.UseVisualStyleBackColor = false;
-            this.chck_f4.CheckedChanged += new System.EventHandler(this.checkBox10_CheckedChanged);
+            this.chck_f4.CheckedChanged += new System.EventHandler(this.chck_key_CheckedChanged);
             // 
             // imglst_f4
             // 

@@ -38,7 +38,7 @@ namespace DRABELIO
             backgroundColor = bkColor;
             btn_color.BackColor = backgroundColor;
             // keys is assigned before any Checked change below because setting Checked raises
-            // checkBox10_CheckedChanged. The handler's OR then leaves keys unchanged, and a later
+            // chck_key_CheckedChanged. The handler's OR then leaves keys unchanged, and a later
             // uncheck finds the bit already set.
             keys = key;
             // Every button starts disabled, so only the saved keys and the directions that may
@@ -149,7 +149,7 @@ namespace DRABELIO
         /// exact name of a RemoteControlKey member, or Enum.Parse throws. In each button's image
         /// list, ImageIndex 1 is the pressed picture and 0 the released one.
         /// </summary>
-        private void checkBox10_CheckedChanged(object sender, EventArgs e)
+        private void chck_key_CheckedChanged(object sender, EventArgs e)
         {
             if (((CheckBox)sender).Checked)
             {
@@ -482,7 +482,7 @@ namespace DRABELIO
         /// </summary>
         private void btn_ok_Click(object sender, EventArgs e)
         {
-            if (keys != 0)
+            if (keys != RemoteControlKey.NONE)
             {
                 // The title is rebuilt from its prefix on each OK, so repeated confirms do not
                 // stack. For example, UP and RIGHT give "Remote Control : [UP_KEY,RIGHT_KEY]".
