@@ -31,9 +31,9 @@ namespace DRABELIO
         bool use;
 
         private IContainer components;
-        private TrackBar trackBar1;
+        private TrackBar trackBar_value;
         private CheckBox chck_used;
-        private NumericUpDown numericUpDown1;
+        private NumericUpDown num_value;
         private Label lbl_start;
         private Label lbl_middle;
         private Label lbl_end;
@@ -57,30 +57,30 @@ namespace DRABELIO
                 // The combined list is stored only if the field still holds the list that was
                 // read. Otherwise the loop retries with the newer list, so concurrent
                 // subscriptions are not lost.
-                EventHandler EventHandler_ = this.deValueChanged;
-                EventHandler EventHandler_2;
+                EventHandler current = this.deValueChanged;
+                EventHandler expected;
                 do
                 {
-                    EventHandler_2 = EventHandler_;
-                    EventHandler EventHandler_3 = (EventHandler)Delegate.Combine(EventHandler_2, value);
-                    EventHandler_ = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.deValueChanged, EventHandler_3, EventHandler_2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)Delegate.Combine(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.deValueChanged, updated, expected);
                 }
-                while ((object)EventHandler_ != (object)EventHandler_2);
+                while ((object)current != (object)expected);
             }
 
             remove
             {
                 // Same retry loop for removal. Removing a handler that was never added leaves the
                 // list unchanged.
-                EventHandler EventHandler_ = this.deValueChanged;
-                EventHandler EventHandler_2;
+                EventHandler current = this.deValueChanged;
+                EventHandler expected;
                 do
                 {
-                    EventHandler_2 = EventHandler_;
-                    EventHandler EventHandler_3 = (EventHandler)Delegate.Remove(EventHandler_2, value);
-                    EventHandler_ = System.Threading.Interlocked.CompareExchange(ref this.deValueChanged, EventHandler_3, EventHandler_2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)Delegate.Remove(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.deValueChanged, updated, expected);
                 }
-                while ((object)EventHandler_ != (object)EventHandler_2);
+                while ((object)current != (object)expected);
             }
         }
 
@@ -93,28 +93,28 @@ namespace DRABELIO
             add
             {
                 // Same retry loops as ValueChanged, applied to deUsingChanged.
-                EventHandler EventHandler_ = this.deUsingChanged;
-                EventHandler EventHandler_2;
+                EventHandler current = this.deUsingChanged;
+                EventHandler expected;
                 do
                 {
-                    EventHandler_2 = EventHandler_;
-                    EventHandler EventHandler_3 = (EventHandler)Delegate.Combine(EventHandler_2, value);
-                    EventHandler_ = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.deUsingChanged, EventHandler_3, EventHandler_2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)Delegate.Combine(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.deUsingChanged, updated, expected);
                 }
-                while ((object)EventHandler_ != (object)EventHandler_2);
+                while ((object)current != (object)expected);
             }
 
             remove
             {
-                EventHandler EventHandler_ = this.deUsingChanged;
-                EventHandler EventHandler_2;
+                EventHandler current = this.deUsingChanged;
+                EventHandler expected;
                 do
                 {
-                    EventHandler_2 = EventHandler_;
-                    EventHandler EventHandler_3 = (EventHandler)Delegate.Remove(EventHandler_2, value);
-                    EventHandler_ = System.Threading.Interlocked.CompareExchange(ref this.deUsingChanged, EventHandler_3, EventHandler_2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)Delegate.Remove(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.deUsingChanged, updated, expected);
                 }
-                while ((object)EventHandler_ != (object)EventHandler_2);
+                while ((object)current != (object)expected);
             }
         }
 
@@ -166,8 +166,8 @@ namespace DRABELIO
                     // The child controls throw on values outside their own range, so they are set
                     // only after the bounds check. This relies on Min and Max keeping both
                     // controls' ranges equal to the fields.
-                    trackBar1.Value = value;
-                    numericUpDown1.Value = value;
+                    trackBar_value.Value = value;
+                    num_value.Value = value;
                     Invalidate();
                     if (deValueChanged != null)
                         deValueChanged(this, new EventArgs());
@@ -196,11 +196,11 @@ namespace DRABELIO
                 if (value != max)
                 {
                     // The field is updated before the child controls because lowering their
-                    // maximum can clamp their value and fire numericUpDown1_ValueChanged, which
+                    // maximum can clamp their value and fire num_value_ValueChanged, which
                     // must already see the new bound.
                     max = value;
-                    trackBar1.Maximum = value;
-                    numericUpDown1.Maximum = value;
+                    trackBar_value.Maximum = value;
+                    num_value.Maximum = value;
                     // Pulls the current value down to the new maximum, which raises ValueChanged.
                     if (value < this.value)
                         Value = value;
@@ -224,8 +224,8 @@ namespace DRABELIO
                 {
                     // Field first, for the same reason as in Max.
                     min = value;
-                    trackBar1.Minimum = value;
-                    numericUpDown1.Minimum = value;
+                    trackBar_value.Minimum = value;
+                    num_value.Minimum = value;
                     // Raises the current value to the new minimum.
                     if (value > this.value)
                         Value = min;
@@ -242,11 +242,11 @@ namespace DRABELIO
         {
             get
             {
-                return trackBar1.TickFrequency;
+                return trackBar_value.TickFrequency;
             }
             set
             {
-                trackBar1.TickFrequency = value;
+                trackBar_value.TickFrequency = value;
             }
         }
 
@@ -272,9 +272,9 @@ namespace DRABELIO
                     chck_used.Checked = value;
                     // The slider and number box take input only while Used is true. They start
                     // disabled to match the false default.
-                    trackBar1.Enabled = value;
-                    numericUpDown1.Enabled = value;
-                    trackBar1.Invalidate();
+                    trackBar_value.Enabled = value;
+                    num_value.Enabled = value;
+                    trackBar_value.Invalidate();
                     chck_used.Invalidate();
                     if (deUsingChanged != null)
                         deUsingChanged(this, new EventArgs());
@@ -364,16 +364,16 @@ namespace DRABELIO
 
         #endregion
 
-        private void trackBar1_Scroll(object sender, EventArgs e)
+        private void trackBar_value_Scroll(object sender, EventArgs e)
         {
             // Scroll fires only for user moves, so Value changes made in code do not loop back
             // through here.
-            Value = trackBar1.Value;
+            Value = trackBar_value.Value;
         }
 
-        private void numericUpDown1_ValueChanged(object sender, EventArgs e)
+        private void num_value_ValueChanged(object sender, EventArgs e)
         {
-            Value = (int)numericUpDown1.Value;
+            Value = (int)num_value.Value;
         }
 
         private void chck_used_CheckedChanged(object sender, EventArgs e)
@@ -382,12 +382,12 @@ namespace DRABELIO
         }
 
         /// <summary>
-        /// Reading numericUpDown1.Value commits text typed into the box, so a typed number applies
+        /// Reading num_value.Value commits text typed into the box, so a typed number applies
         /// on key release rather than when the box loses focus.
         /// </summary>
-        private void numericUpDown1_KeyUp(object sender, KeyEventArgs e)
+        private void num_value_KeyUp(object sender, KeyEventArgs e)
         {
-            Value = (int)numericUpDown1.Value;
+            Value = (int)num_value.Value;
         }
 
         protected override void Dispose(bool disposing)
@@ -399,24 +399,24 @@ namespace DRABELIO
 
         private void InitializeComponent()
         {
-            trackBar1 = new TrackBar();
+            trackBar_value = new TrackBar();
             chck_used = new CheckBox();
-            numericUpDown1 = new NumericUpDown();
+            num_value = new NumericUpDown();
             lbl_start = new Label();
             lbl_middle = new Label();
             lbl_end = new Label();
             lbl_numTitle = new Label();
-            ((ISupportInitialize)trackBar1).BeginInit();
-            ((ISupportInitialize)numericUpDown1).BeginInit();
+            ((ISupportInitialize)trackBar_value).BeginInit();
+            ((ISupportInitialize)num_value).BeginInit();
             SuspendLayout();
 
-            trackBar1.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            trackBar1.Enabled = false;
-            trackBar1.Location = new Point(114, 19);
-            trackBar1.Name = "trackBar1";
-            trackBar1.Size = new Size(379, 42);
-            trackBar1.TabIndex = 0;
-            trackBar1.Scroll += new EventHandler(trackBar1_Scroll);
+            trackBar_value.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            trackBar_value.Enabled = false;
+            trackBar_value.Location = new Point(114, 19);
+            trackBar_value.Name = "trackBar_value";
+            trackBar_value.Size = new Size(379, 42);
+            trackBar_value.TabIndex = 0;
+            trackBar_value.Scroll += new EventHandler(trackBar_value_Scroll);
 
             chck_used.AutoSize = true;
             chck_used.Location = new Point(3, 19);
@@ -426,14 +426,14 @@ namespace DRABELIO
             chck_used.UseVisualStyleBackColor = true;
             chck_used.CheckedChanged += new EventHandler(chck_used_CheckedChanged);
 
-            numericUpDown1.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            numericUpDown1.Enabled = false;
-            numericUpDown1.Location = new Point(519, 18);
-            numericUpDown1.Name = "numericUpDown1";
-            numericUpDown1.Size = new Size(62, 21);
-            numericUpDown1.TabIndex = 2;
-            numericUpDown1.ValueChanged += new EventHandler(numericUpDown1_ValueChanged);
-            numericUpDown1.KeyUp += new KeyEventHandler(numericUpDown1_KeyUp);
+            num_value.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            num_value.Enabled = false;
+            num_value.Location = new Point(519, 18);
+            num_value.Name = "num_value";
+            num_value.Size = new Size(62, 21);
+            num_value.TabIndex = 2;
+            num_value.ValueChanged += new EventHandler(num_value_ValueChanged);
+            num_value.KeyUp += new KeyEventHandler(num_value_KeyUp);
 
             lbl_start.AutoSize = true;
             lbl_start.Location = new Point(124, 5);
@@ -466,13 +466,13 @@ namespace DRABELIO
             Controls.Add(lbl_end);
             Controls.Add(lbl_middle);
             Controls.Add(lbl_start);
-            Controls.Add(numericUpDown1);
+            Controls.Add(num_value);
             Controls.Add(chck_used);
-            Controls.Add(trackBar1);
+            Controls.Add(trackBar_value);
             Name = "ServoMotorControl";
             Size = new Size(591, 47);
-            ((ISupportInitialize)trackBar1).EndInit();
-            ((ISupportInitialize)numericUpDown1).EndInit();
+            ((ISupportInitialize)trackBar_value).EndInit();
+            ((ISupportInitialize)num_value).EndInit();
             ResumeLayout(false);
             PerformLayout();
         }
